@@ -38,8 +38,8 @@ namespace EVLALIO.GalviVan
             MsgBox msgBox = new MsgBox();
             // Cleared here so the payment pages treat this visit as a contract renewal.
             // pictureBox12_Click sets it to true for a first purchase.
-            Main.isPayPlatformService = false;
-            if (string.IsNullOrEmpty(Main.userInfo.Nsrsbh))
+            this.isPayPlatformService = false;
+            if (string.IsNullOrEmpty(this.userInfo.Nsrsbh))
             {
                 msgBox.msgStr = "系统暂未检测到开票设备，请先插入开票设备！咨询电话：028-00000000";
                 ((Form)msgBox).ShowDialog((IWin32Window)this);
@@ -49,13 +49,13 @@ namespace EVLALIO.GalviVan
             {
                 // With no invoicing contract at all, the software launches straight away and every
                 // expiry and contact-info check is skipped.
-                if (Main.userInfo.dtKpContract == null || Main.userInfo.dtKpContract.Rows.Count == 0)
+                if (this.userInfo.dtKpContract == null || this.userInfo.dtKpContract.Rows.Count == 0)
                 {
                     this.openKaiPiaoSystem();
                 }
                 else
                 {
-                    DataSet crmPersonInfo = Main.myWebService.GetCrmPersonInfo(Main.userInfo.UserId);
+                    DataSet crmPersonInfo = this.myWebService.GetCrmPersonInfo(this.userInfo.UserId);
                     // A missing table or an empty one both mean no contact record, so the user is
                     // sent to the member centre to fill it in before launching.
                     if (crmPersonInfo == null || crmPersonInfo.Tables[0] == null || crmPersonInfo.Tables[0].Rows.Count == 0)
@@ -71,20 +71,20 @@ namespace EVLALIO.GalviVan
                     {
                         // CountDown of zero or less counts as expired and blocks the launch. A
                         // value from 1 to 30 shows a warning that can be skipped.
-                        if (Main.userInfo.CountDown <= 0)
+                        if (this.userInfo.CountDown <= 0)
                         {
-                            msgBox.msgStr = "您的【" + Main.userInfo.kaipiao_contract_show_name + "】服务已经到期，点击下方【立即缴费】可续费您的服务！如有疑问，请联系服务单位电话：028-00000000";
+                            msgBox.msgStr = "您的【" + this.userInfo.kaipiao_contract_show_name + "】服务已经到期，点击下方【立即缴费】可续费您的服务！如有疑问，请联系服务单位电话：028-00000000";
                             msgBox.MsgType = 2;
                             ((Form)msgBox).ShowDialog((IWin32Window)this);
                             this.MainTabControl.SelectedTab = this.online_payment;
-                            this.txt_Pay_CompanyName.Text = Main.userInfo.Nsrsbh;
+                            this.txt_Pay_CompanyName.Text = this.userInfo.Nsrsbh;
                             this.tbc_onlinePayment.SelectedTab = this.payment_step1;
                         }
                         else
                         {
-                            if (Main.userInfo.CountDown > 0 && Main.userInfo.CountDown <= 30)
+                            if (this.userInfo.CountDown > 0 && this.userInfo.CountDown <= 30)
                             {
-                                msgBox.msgStr = "您的【" + Main.userInfo.kaipiao_contract_show_name + "】服务即将到期，点击下方【立即缴费】可续费您的服务！如有疑问，请联系服务单位电话：028-00000000";
+                                msgBox.msgStr = "您的【" + this.userInfo.kaipiao_contract_show_name + "】服务即将到期，点击下方【立即缴费】可续费您的服务！如有疑问，请联系服务单位电话：028-00000000";
                                 msgBox.MsgType = 2;
                                 msgBox.IsShowSkip = true;
                                 // OK means the user chose to pay. Any other result, such as skip,
@@ -92,14 +92,14 @@ namespace EVLALIO.GalviVan
                                 if (((Form)msgBox).ShowDialog((IWin32Window)this) == DialogResult.OK)
                                 {
                                     this.MainTabControl.SelectedTab = this.online_payment;
-                                    this.txt_Pay_CompanyName.Text = Main.userInfo.Nsrsbh;
+                                    this.txt_Pay_CompanyName.Text = this.userInfo.Nsrsbh;
                                     this.tbc_onlinePayment.SelectedTab = this.payment_step1;
                                     return;
                                 }
                             }
                             // Assumes dtSkwContract is not null. Only dtKpContract is null-checked
                             // above.
-                            foreach (DataRow dataRow in (InternalDataCollectionBase)Main.userInfo.dtSkwContract.Rows)
+                            foreach (DataRow dataRow in (InternalDataCollectionBase)this.userInfo.dtSkwContract.Rows)
                             {
                                 // Server time is fetched again for each contract row, so every row
                                 // is compared against the server clock and not the local one.
@@ -118,7 +118,7 @@ namespace EVLALIO.GalviVan
                                     msgBox.MsgType = 2;
                                     ((Form)msgBox).ShowDialog((IWin32Window)this);
                                     this.MainTabControl.SelectedTab = this.online_payment;
-                                    this.txt_Pay_CompanyName.Text = Main.userInfo.Nsrsbh;
+                                    this.txt_Pay_CompanyName.Text = this.userInfo.Nsrsbh;
                                     this.tbc_onlinePayment.SelectedTab = this.payment_step1;
                                     return;
                                 }
@@ -134,7 +134,7 @@ namespace EVLALIO.GalviVan
                                     if (((Form)msgBox).ShowDialog((IWin32Window)this) == DialogResult.OK)
                                     {
                                         this.MainTabControl.SelectedTab = this.online_payment;
-                                        this.txt_Pay_CompanyName.Text = Main.userInfo.Nsrsbh;
+                                        this.txt_Pay_CompanyName.Text = this.userInfo.Nsrsbh;
                                         this.tbc_onlinePayment.SelectedTab = this.payment_step1;
                                         return;
                                     }
@@ -157,11 +157,11 @@ namespace EVLALIO.GalviVan
         /// </summary>
         private void openKaiPiaoSystem()
         {
-            if (Main.userInfo.DiskType == 1)
+            if (this.userInfo.DiskType == 1)
                 new ReadSkp().ReadRegKPPath();
-            else if (Main.userInfo.DiskType == 2)
+            else if (this.userInfo.DiskType == 2)
                 new ReadJsp().ReadRegJspPath();
-            else if (Main.userInfo.DiskType == 3)
+            else if (this.userInfo.DiskType == 3)
                 new ReadUkey().ReadUkeyPath();
         }
 
@@ -170,29 +170,29 @@ namespace EVLALIO.GalviVan
             // A known tax number with no contracts of either kind marks a non-paying user, who
             // goes to payment with the platform-service flag set. Both tables must be non-null
             // here.
-            if (!string.IsNullOrEmpty(Main.userInfo.Nsrsbh) && Main.userInfo.dtKpContract.Rows.Count == 0 && Main.userInfo.dtSkwContract.Rows.Count == 0)
+            if (!string.IsNullOrEmpty(this.userInfo.Nsrsbh) && this.userInfo.dtKpContract.Rows.Count == 0 && this.userInfo.dtSkwContract.Rows.Count == 0)
             {
                 MsgBox msgBox = new MsgBox();
                 msgBox.MsgType = 2;
                 msgBox.msgStr = "您尚不是我们的付费用户，点击下方【立即缴费】，获取我们的尊享服务。如有疑问，请咨询当地服务商，电话：028-00000000";
                 ((Form)msgBox).ShowDialog((IWin32Window)this);
-                Main.isPayPlatformService = true;
+                this.isPayPlatformService = true;
                 this.MainTabControl.SelectedTab = this.online_payment;
-                this.txt_Pay_CompanyName.Text = Main.userInfo.Nsrsbh;
+                this.txt_Pay_CompanyName.Text = this.userInfo.Nsrsbh;
                 this.tbc_onlinePayment.SelectedTab = this.payment_step1;
             }
             else
             {
                 // DataTable.Select compares the end-date columns against server time in yyyy-MM-dd
                 // HH:mm:ss form. One past-due row in either table is enough to block the start.
-                if (!string.IsNullOrEmpty(Main.userInfo.Nsrsbh) && (Main.userInfo.dtKpContract.Select("EndDate<'" + WebService.GetWebService.GetServerDataTime().ToString("yyyy-MM-dd HH:mm:ss") + "'").Length != 0 || Main.userInfo.dtSkwContract.Select("UserTable254_2224<'" + WebService.GetWebService.GetServerDataTime().ToString("yyyy-MM-dd HH:mm:ss") + "'").Length != 0))
+                if (!string.IsNullOrEmpty(this.userInfo.Nsrsbh) && (this.userInfo.dtKpContract.Select("EndDate<'" + WebService.GetWebService.GetServerDataTime().ToString("yyyy-MM-dd HH:mm:ss") + "'").Length != 0 || this.userInfo.dtSkwContract.Select("UserTable254_2224<'" + WebService.GetWebService.GetServerDataTime().ToString("yyyy-MM-dd HH:mm:ss") + "'").Length != 0))
                 {
                     MsgBox msgBox = new MsgBox();
                     msgBox.msgStr = "您有尚未续费的合同，点击下方【立即缴费】并完成缴费。如有疑问,请联系服务单位电话：028-00000000";
                     msgBox.MsgType = 2;
                     ((Form)msgBox).ShowDialog((IWin32Window)this);
                     this.MainTabControl.SelectedTab = this.online_payment;
-                    this.txt_Pay_CompanyName.Text = Main.userInfo.Nsrsbh;
+                    this.txt_Pay_CompanyName.Text = this.userInfo.Nsrsbh;
                 }
                 else
                 {
@@ -202,7 +202,7 @@ namespace EVLALIO.GalviVan
                     {
                         Thread thread = new Thread(new ThreadStart(this.funDLL.StartBW8));
                         thread.Start();
-                        Main.threadList.Add(thread);
+                        this.threadList.Add(thread);
                     }
                 }
             }
@@ -239,7 +239,7 @@ namespace EVLALIO.GalviVan
         {
             try
             {
-                Main.myWebService.GetServerDataTime();
+                this.myWebService.GetServerDataTime();
             }
             catch (Exception ex)
             {
@@ -279,10 +279,10 @@ namespace EVLALIO.GalviVan
         private void loadUnreadNoticeNumber()
         {
             // An empty tax number is passed as "" to ask for the count without a company filter.
-            if (string.IsNullOrEmpty(Main.userInfo.Nsrsbh))
+            if (string.IsNullOrEmpty(this.userInfo.Nsrsbh))
                 this.lbl_UnreadMessages_Number.Text = "通知公告（" + WebService.GetWebService.GetUnreadNoticeNumber("") + "）";
             else
-                this.lbl_UnreadMessages_Number.Text = "通知公告（" + WebService.GetWebService.GetUnreadNoticeNumber(Main.userInfo.Nsrsbh) + "）";
+                this.lbl_UnreadMessages_Number.Text = "通知公告（" + WebService.GetWebService.GetUnreadNoticeNumber(this.userInfo.Nsrsbh) + "）";
         }
 
         private void loadImportantNotice()
@@ -340,7 +340,7 @@ namespace EVLALIO.GalviVan
 
         private void loadKeFuWeiXin()
         {
-            DataTable bannerList = Main.myWebService.get_banner_list(3);
+            DataTable bannerList = this.myWebService.get_banner_list(3);
             if (bannerList == null || bannerList.Rows.Count == 0)
                 return;
             // file_path is relative and is joined to the portal address. Only the first row is
@@ -350,7 +350,7 @@ namespace EVLALIO.GalviVan
 
         private void loadTuiJianApplication()
         {
-            DataTable bannerList = Main.myWebService.get_banner_list(13);
+            DataTable bannerList = this.myWebService.get_banner_list(13);
             if (bannerList == null || bannerList.Rows.Count == 0)
                 return;
             DataRowCollection rows = bannerList.Rows;
@@ -408,7 +408,7 @@ namespace EVLALIO.GalviVan
 
         private void loadTaxArea()
         {
-            DataTable bannerList = Main.myWebService.get_banner_list(14);
+            DataTable bannerList = this.myWebService.get_banner_list(14);
             if (bannerList == null || bannerList.Rows.Count == 0)
                 return;
             ((Control.ControlCollection)this.pnl_serviceContent.Controls).Clear();
@@ -519,7 +519,7 @@ namespace EVLALIO.GalviVan
             }
             else
             {
-                DataTable man_User_Info = Main.myWebService.get_manager_User_Info(text1, text2);
+                DataTable man_User_Info = this.myWebService.get_manager_User_Info(text1, text2);
                 if (man_User_Info == null || man_User_Info.Rows.Count == 0)
                 {
                     int num = (int)MessageBox.Show("操作人员名称/密码有误，请重新填写！");
@@ -530,9 +530,9 @@ namespace EVLALIO.GalviVan
                     {
                         // StrToInt falls back to 0, and an id of 0 is treated as a failed login
                         // even when rows came back.
-                        Main.manager_id = Utils.StrToInt(man_User_Info.Rows[0]["id"].ToString(), 0);
-                        Main.manager_shop_id = Utils.StrToInt(man_User_Info.Rows[0]["manager_shop_id"].ToString(), 0);
-                        if (Main.manager_id == 0)
+                        this.manager_id = Utils.StrToInt(man_User_Info.Rows[0]["id"].ToString(), 0);
+                        this.manager_shop_id = Utils.StrToInt(man_User_Info.Rows[0]["manager_shop_id"].ToString(), 0);
+                        if (this.manager_id == 0)
                         {
                             int num = (int)MessageBox.Show("操作人员名称/密码有误，请重新填写！");
                         }
@@ -573,17 +573,17 @@ namespace EVLALIO.GalviVan
             {
                 // manager_id is set only by a successful login in button1_Click. Without it, the
                 // flow returns to the login tab.
-                if (Main.manager_id > 0)
+                if (this.manager_id > 0)
                 {
                     this.tabControl1.SelectedTab = this.tabPage2;
                     // The default paytype code is used unless rdo_pay_zfb is checked.
                     string str1 = "0000007";
                     if (this.rdo_pay_zfb.Checked)
                         str1 = "0000008";
-                    string str2 = JsonHelper.GetString(Utils.HttpPost("http://www.portal.example/api/payment/pinganyun/index.aspx", "CompanyName=" + ((Control)this.txt_man_pay_CompanyName).Text.Trim() + "&payamount=" + Utils.StrToDecimal(((Control)this.txt_man_pay_amount).Text, Decimal.Zero).ToString() + "&paytype=" + str1 + "&amounttype=1&CompanyTax=" + ((Control)this.txt_man_pay_tax).Text.Trim() + "&CompanyTel=" + ((Control)this.txt_man_pay_tel).Text.Trim() + "&Company_address=" + ((Control)this.txt_man_pay_address).Text.Trim() + "&remark=" + ((Control)this.txt_man_pay_remark).Text.Trim() + "&manager_id=" + Main.manager_id.ToString() + "&manager_shop_id=" + Main.manager_shop_id.ToString()), "msg_body");
+                    string str2 = JsonHelper.GetString(Utils.HttpPost("http://www.portal.example/api/payment/pinganyun/index.aspx", "CompanyName=" + ((Control)this.txt_man_pay_CompanyName).Text.Trim() + "&payamount=" + Utils.StrToDecimal(((Control)this.txt_man_pay_amount).Text, Decimal.Zero).ToString() + "&paytype=" + str1 + "&amounttype=1&CompanyTax=" + ((Control)this.txt_man_pay_tax).Text.Trim() + "&CompanyTel=" + ((Control)this.txt_man_pay_tel).Text.Trim() + "&Company_address=" + ((Control)this.txt_man_pay_address).Text.Trim() + "&remark=" + ((Control)this.txt_man_pay_remark).Text.Trim() + "&manager_id=" + this.manager_id.ToString() + "&manager_shop_id=" + this.manager_shop_id.ToString()), "msg_body");
                     string str3 = JsonHelper.GetString(str2, "qr_code_info");
                     // The order id is kept in a static field so timer3 can poll it for payment.
-                    Main.Pay_order_no = JsonHelper.GetString(str2, "order_id");
+                    this.Pay_order_no = JsonHelper.GetString(str2, "order_id");
                     string str4 = JsonHelper.GetString(str3, "qr_code");
                     QRCodeEncoder qrCodeEncoder = new QRCodeEncoder();
                     ((QRCodeEncoder)qrCodeEncoder).QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE;
@@ -618,7 +618,7 @@ namespace EVLALIO.GalviVan
         {
             // Keeps polling on each tick until the server reports the order as paid for this
             // company name.
-            if (!Main.myWebService.is_man_order_payment(Main.Pay_order_no, ((Control)this.txt_man_pay_CompanyName).Text))
+            if (!this.myWebService.is_man_order_payment(this.Pay_order_no, ((Control)this.txt_man_pay_CompanyName).Text))
                 return;
             ((Control)this.label26).Text = ((Control)this.txt_man_pay_CompanyName).Text + "已成功付费" + ((Control)this.txt_man_pay_amount).Text + "￥";
             this.tabControl1.SelectedTab = this.tabPage3;
@@ -644,33 +644,33 @@ namespace EVLALIO.GalviVan
         {
             // Waits until the device-reading thread is running and both the tax number and the
             // company name are known.
-            if (!Main.userInfo.ThreadIsRunning || string.IsNullOrEmpty(Main.userInfo.Nsrsbh) || string.IsNullOrEmpty(Main.userInfo.Nsrmc))
+            if (!this.userInfo.ThreadIsRunning || string.IsNullOrEmpty(this.userInfo.Nsrsbh) || string.IsNullOrEmpty(this.userInfo.Nsrmc))
                 return;
-            if (Main.isShowEnterpriseInfoPopup)
+            if (this.isShowEnterpriseInfoPopup)
             {
                 ((System.Windows.Forms.Timer)sender).Enabled = false;
                 ((Component)sender).Dispose();
                 // The timer is stopped before the modal dialog so it cannot fire again while the
                 // dialog is open.
-                new EnterpriseInfo(Main.userInfo.Nsrmc, Main.userInfo.Nsrsbh, Main.userInfo.DiskType).ShowDialog((IWin32Window)this);
-                Main.userInfo.ThreadIsRunning = false;
+                new EnterpriseInfo(this.userInfo.Nsrmc, this.userInfo.Nsrsbh, this.userInfo.DiskType).ShowDialog((IWin32Window)this);
+                this.userInfo.ThreadIsRunning = false;
                 Thread.Sleep(2000);
             }
             else
             {
                 int num = 0;
-                DataTable unReadMessage = Main.myWebService.GetUnReadMessage(Main.userInfo.Nsrmc, out num);
+                DataTable unReadMessage = this.myWebService.GetUnReadMessage(this.userInfo.Nsrmc, out num);
                 // A count of zero means nothing is unread, and the timer keeps polling.
                 if (num == 0)
                     return;
                 string str = unReadMessage.Rows[0]["is_invoicing_contract_tips"].ToString();
                 // A contract tip is suppressed when its expiry time is missing or earlier than the
                 // user's ExpDate. The timer then keeps polling instead of closing.
-                if (str == "1" && (unReadMessage.Rows[0]["invoicing_contract_expire_datetime"] == null || Utils.ObjectToDateTime(unReadMessage.Rows[0]["invoicing_contract_expire_datetime"]) < Main.userInfo.ExpDate))
+                if (str == "1" && (unReadMessage.Rows[0]["invoicing_contract_expire_datetime"] == null || Utils.ObjectToDateTime(unReadMessage.Rows[0]["invoicing_contract_expire_datetime"]) < this.userInfo.ExpDate))
                     return;
                 InfoDetails infoDetails = new InfoDetails(Utils.StrToInt(unReadMessage.Rows[0]["show_time_number"].ToString(), 0));
                 infoDetails.Id = Utils.StrToInt(unReadMessage.Rows[0]["id"].ToString(), 0);
-                infoDetails.ReadCompanyName = Main.userInfo.Nsrmc;
+                infoDetails.ReadCompanyName = this.userInfo.Nsrmc;
                 // The action button is shown only for contract tips.
                 infoDetails.IsShowBtn = str == "1";
                 infoDetails.ShowDialog((IWin32Window)this);
@@ -684,8 +684,8 @@ namespace EVLALIO.GalviVan
         {
             // Only state 2 acts: it launches the updater from the program folder. States 0 and 1
             // do nothing.
-            Main.UpdateStateCode = Main.myWebService.CheckUpdata("2.0.6");
-            UpdateState updateStateCode = Main.UpdateStateCode;
+            this.UpdateStateCode = this.myWebService.CheckUpdata("2.0.6");
+            UpdateState updateStateCode = (UpdateState)this.UpdateStateCode;
             switch ((int)updateStateCode)
             {
                 case 0:
@@ -832,13 +832,13 @@ namespace EVLALIO.GalviVan
             {
                 int num1 = (int)MessageBox.Show("系统异常，请稍后再试！");
             }
-            else if (Main.myWebService.is_apply_trial(Utils.StrToInt(((Control)this.lbl_pply_enterprise_finance_id).Text, 0), 15, ((Control)this.lbl_CompanyName_old).Text))
+            else if (this.myWebService.is_apply_trial(Utils.StrToInt(((Control)this.lbl_pply_enterprise_finance_id).Text, 0), 15, ((Control)this.lbl_CompanyName_old).Text))
             {
                 int num2 = (int)MessageBox.Show("已申请试用！");
             }
             else
             {
-                new apply_trial("enterprise_finance", Utils.StrToInt(((Control)this.lbl_pply_enterprise_finance_id).Text, 0), ((Control)this.lbl_CompanyName_old).Text, Main.userInfo.Nsrsbh, "", "")
+                new apply_trial("enterprise_finance", Utils.StrToInt(((Control)this.lbl_pply_enterprise_finance_id).Text, 0), ((Control)this.lbl_CompanyName_old).Text, this.userInfo.Nsrsbh, "", "")
                 {
                     StartPosition = FormStartPosition.CenterParent
                 }.ShowDialog();

@@ -2,7 +2,6 @@ namespace EVLALIO.GalviVan
 {
     using CefSharp.WinForms;
     using Ionic.Zip;
-    using returnmsg;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -16,10 +15,7 @@ namespace EVLALIO.GalviVan
     using System.Web;
     using System.Windows.Forms;
     using ThoughtWorks.QRCode.Codec;
-    using EVLALIO.GalviVan.FunctionDll.DataBase;
-    using EVLALIO.GalviVan.FunctionDll.Logger;
-    using EVLALIO.GalviVan.FunctionDll.WebService;
-    using EVLALIO.GalviVan.FunctionDll.WSYunDll;
+    using static EVLALIO.GalviVan.FunctionDll.WebService;
     using EVLALIO.GalviVan.Model;
     using EVLALIO.GalviVan.PopupForm;
     using EVLALIO.Common;

@@ -9,14 +9,8 @@ using ThoughtWorks.QRCode.Codec;
 using System.Drawing.Drawing2D;
 using EVLALIO.GalviVan.Model;
 using EVLALIO.GalviVan.FunctionDll;
-using EVLALIO.GalviVan.Windows;
 using EVLALIO.Common;
 using EVLALIO.GalviVan.PopupForm;
-using EVLALIO.GalviVan.RequestModels;
-using EVLALIO.GalviVan.ResponseModels;
-using EVLALIO.GalviVan.Controls;
-using EVLALIO.GalviVan.TcpTools;
-using EVLALIO.GalviVan.Utilities;
 
 namespace EVLALIO.GalviVan
 {

@@ -12,10 +12,8 @@ using Returnmsg;
 using FunctionDll;
 using EVLALIO.GalviVan.FunctionDll;
 using EVLALIO.GalviVan.Reg;
-using EVLALIO.GalviVan.WebBrowser;
 using EVLALIO.GalviVan.Model;
 using CCWin;
-using EVLALIO.GalviVan.Controls;
 using CefSharp;
 using CefSharp.WinForms;
 using System.Drawing.Text;
@@ -43,7 +41,7 @@ namespace EVLALIO.GalviVan
         /// starting with the application directory.
         /// </summary>
         [DllImport("BW8StarterDll.dll")]
-        private static extern int StartBW8Client();
+        internal static extern int StartBW8Client();
 
 
         //注册表对象

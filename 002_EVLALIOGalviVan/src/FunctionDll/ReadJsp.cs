@@ -10,8 +10,6 @@ using System.IO;
 using Ionic.Zip;
 using EVLALIO.GalviVan.Model;
 using EVLALIO.Common;
-using EVLALIO.GalviVan.Function;
-using WebService;
 
 namespace EVLALIO.GalviVan.FunctionDll
 {

@@ -21,7 +21,7 @@ namespace EVLALIO.GalviVan.FunctionDll
 {
     public class ReadSkp
     {
-        private string Yunduanpath = "";
+        internal string Yunduanpath = "";
 
         [DllImport("User32.dll", SetLastError = true)]
         static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
@@ -271,7 +271,7 @@ namespace EVLALIO.GalviVan.FunctionDll
         {
             try
             {
-                using (ZipFile zipFile = new ZipFile(Encoding.Default))
+                using (Ionic.Zip.ZipFile zipFile = new Ionic.Zip.ZipFile(Encoding.Default))
                 {
                     //直接添加多个文件和文件夹
                     foreach (var item in list)
@@ -424,7 +424,7 @@ namespace EVLALIO.GalviVan.FunctionDll
 
         }
 
-        private bool execHuanYuan()
+        internal bool execHuanYuan()
         {
             RegistryKey registry = Registry.LocalMachine;
             string BankPath;

@@ -15,7 +15,7 @@ namespace EVLALIO.GalviVan.FunctionDll
         string path64 = @"SOFTWARE\WOW6432Node\Microsoft\Windows\CurrentVersion\Uninstall\增值税发票开票软件（税务UKey版）_is1";
         string path32 = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\增值税发票开票软件（税务UKey版）_is1";
         string strValue = "InstallLocation";
-        private string Yunduanpath = "";
+        internal string Yunduanpath = "";
 
         [DllImport(@"\Ukey\UKey.dll", EntryPoint = "uk_operate", CallingConvention = CallingConvention.StdCall)]
         public static extern void uk_operate(string sInputInfo, ref string sOutputInfo);
@@ -322,7 +322,7 @@ namespace EVLALIO.GalviVan.FunctionDll
             return "";
         }
 
-        private bool execHuanYuan()
+        internal bool execHuanYuan()
         {
             RegistryKey registry = Registry.LocalMachine;
             string BankPath;

@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using EVLALIO.GalviVan;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives the real Main form: runs a test body on an STA thread, calls the form's private
+    /// handlers, reads its private fields, and answers the dialogs it opens.
+    /// </summary>
+    public static class Ui
+    {
+        static Ui()
+        {
+            // The runner's own config is in force, not the program's: its connection limit too.
+            ServicePointManager.DefaultConnectionLimit = 100;
+        }
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (error != null)
+                throw new Exception("UI thread failed", error);
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo info = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { return info.Invoke(target, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        public static void Click(object target, string handler)
+        {
+            Call(target, handler, target, EventArgs.Empty);
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>Pumps the message loop for the given time.</summary>
+        public static void Pump(int milliseconds)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Closes every other form that opens while it is active, recording its type and message, and
+    /// answering with the result that <see cref="Answer"/> chooses.
+    /// </summary>
+    public sealed class Dialogs : IDisposable
+    {
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+        private readonly HashSet<Form> seen = new HashSet<Form>();
+        public readonly List<string> Shown = new List<string>();
+        public Func<Form, DialogResult> Answer = f => DialogResult.Cancel;
+
+        public Dialogs(params Form[] keep)
+        {
+            foreach (Form f in keep) seen.Add(f);
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (seen.Contains(form) || !form.Visible) continue;
+                    seen.Add(form);
+                    MsgBox box = form as MsgBox;
+                    Shown.Add(form.GetType().Name + ":" + (box != null ? box.msgStr : form.Text));
+                    DialogResult result = Answer(form);
+                    if (form.Modal) form.DialogResult = result;
+                    else form.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public string Text
+        {
+            get { return string.Join("\n", Shown); }
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}

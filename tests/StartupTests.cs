@@ -1,0 +1,43 @@
+using System;
+using System.Net;
+using System.Windows.Forms;
+using EVLALIO.GalviVan;
+using EVLALIO.GalviVan.FunctionDll;
+using Xunit;
+
+namespace Tests
+{
+    public class StartupTests
+    {
+        [Fact]
+        public void WithNoServerTheStartShowsTheOfflineMessageAndDisablesNavigation()
+        {
+            Ui.Run(() =>
+            {
+                var ws = WebService.GetWebService;
+                string url = ws.Url;
+                IWebProxy proxy = ws.Proxy;
+                ws.Url = "http://127.0.0.1:1/api/webservice.asmx";
+                ws.Proxy = new WebProxy();
+                try
+                {
+                    using (Main main = new Main())
+                    using (Dialogs dialogs = new Dialogs(main))
+                    {
+                        Ui.Call(main, "Main_Load", main, EventArgs.Empty);
+                        Ui.Pump(300);
+                        Assert.Contains("MsgBox:链接服务器失败", dialogs.Text);
+                        Assert.False(Ui.Get<PictureBox>(main, "btn_home").Enabled);
+                        Assert.False(Ui.Get<PictureBox>(main, "btn_product").Enabled);
+                        Assert.NotEqual("2.0.6", Ui.Get<Label>(main, "lba_ver").Text);
+                    }
+                }
+                finally
+                {
+                    ws.Url = url;
+                    ws.Proxy = proxy;
+                }
+            });
+        }
+    }
+}
