@@ -46,6 +46,12 @@ namespace Tests
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
 
+        /// <summary>Runs the form's start-up (Main_Load) as showing it would.</summary>
+        public static void Load(Main main)
+        {
+            Click(main, "Main_Load");
+        }
+
         public static void Click(object target, string handler)
         {
             Call(target, handler, target, EventArgs.Empty);
@@ -65,6 +71,33 @@ namespace Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+    }
+
+    /// <summary>The running portal stand-in (reached through http_proxy) and its test calls.</summary>
+    public static class Portal
+    {
+        public static string Get(string pathAndQuery)
+        {
+            using (WebClient client = new WebClient { Encoding = System.Text.Encoding.UTF8 })
+                return client.DownloadString("http://www.portal.example" + pathAndQuery);
+        }
+    }
+
+    /// <summary>Plugs a stand-in tax device in (the TAXDEVICE file) or pulls it out.</summary>
+    public static class Device
+    {
+        public static string Plug(params string[] lines)
+        {
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllLines(file, lines);
+            Environment.SetEnvironmentVariable("TAXDEVICE", file);
+            return file;
+        }
+
+        public static void Unplug()
+        {
+            Environment.SetEnvironmentVariable("TAXDEVICE", null);
         }
     }
 

@@ -24,7 +24,7 @@ namespace Tests
                     using (Main main = new Main())
                     using (Dialogs dialogs = new Dialogs(main))
                     {
-                        Ui.Call(main, "Main_Load", main, EventArgs.Empty);
+                        Ui.Load(main);
                         Ui.Pump(300);
                         Assert.Contains("MsgBox:链接服务器失败", dialogs.Text);
                         Assert.False(Ui.Get<PictureBox>(main, "btn_home").Enabled);
@@ -36,6 +36,23 @@ namespace Tests
                 {
                     ws.Url = url;
                     ws.Proxy = proxy;
+                }
+            });
+        }
+
+        [Fact]
+        public void WithTheServerTheStartShowsTheVersionAndLoadsTheHomePage()
+        {
+            Ui.Run(() =>
+            {
+                using (Main main = new Main())
+                using (Dialogs dialogs = new Dialogs(main))
+                {
+                    Ui.Load(main);
+                    Ui.Pump(300);
+                    Assert.Equal("2.0.6", Ui.Get<Label>(main, "lba_ver").Text);
+                    Assert.True(Ui.Get<PictureBox>(main, "btn_home").Enabled);
+                    Assert.DoesNotContain("链接服务器失败", dialogs.Text);
                 }
             });
         }
