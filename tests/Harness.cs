@@ -24,12 +24,23 @@ namespace Tests
             ServicePointManager.DefaultConnectionLimit = 100;
         }
 
+        /// <summary>
+        /// Runs the body on a new STA thread, so the timers of an earlier test's forms stay behind
+        /// with their thread. Mono posts every BeginInvoke through one hidden control made on the
+        /// first UI thread of the process; it is pointed at a control of this thread first.
+        /// </summary>
         public static void Run(Action body)
         {
             Exception error = null;
             Thread thread = new Thread(() =>
             {
-                try { body(); }
+                try
+                {
+                    Control poster = new Control();
+                    poster.CreateControl();
+                    typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, poster);
+                    body();
+                }
                 catch (Exception ex) { error = ex; }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -102,7 +113,7 @@ namespace Tests
     }
 
     /// <summary>
-    /// Closes every other form that opens while it is active, recording its type and message, and
+    /// Closes every other form that opens while it is active (forms already open are left alone), recording its type and message, and
     /// answering with the result that <see cref="Answer"/> chooses.
     /// </summary>
     public sealed class Dialogs : IDisposable
@@ -115,6 +126,7 @@ namespace Tests
         public Dialogs(params Form[] keep)
         {
             foreach (Form f in keep) seen.Add(f);
+            foreach (Form f in Application.OpenForms) seen.Add(f);
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
