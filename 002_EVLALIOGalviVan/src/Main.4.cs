@@ -360,7 +360,7 @@ namespace EVLALIO.GalviVan {
 
             this.btn_qq.Tag = JsonHelper.GetString(fields_str, "qq_zixun");
             this.btn_weixin.Tag = JsonHelper.GetString(fields_str, "weixin_zixun");
-            this.btn_fenxiang.Tag = "12_" + id;
+            this.btn_fenxiang.Tag = channel_id + "_" + id;
             this.webBrowser_servicecentre.Navigate("http://www.portal.example/galvivan/contentinfo.aspx?channel_id=" + channel_id + "&article_id=" + id);
         }
         #endregion
