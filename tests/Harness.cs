@@ -20,8 +20,9 @@ namespace Tests
     {
         static Ui()
         {
-            // The runner's own config is in force, not the program's: its connection limit too.
-            ServicePointManager.DefaultConnectionLimit = 100;
+            // The runner's own config is in force, not the program's connection limit; and the
+            // banner loader (Main.7.cs) leaves its image responses open, so many forms need many.
+            ServicePointManager.DefaultConnectionLimit = 1000;
         }
 
         /// <summary>
@@ -57,10 +58,26 @@ namespace Tests
             catch (TargetInvocationException ex) { throw ex.InnerException; }
         }
 
-        /// <summary>Runs the form's start-up (Main_Load) as showing it would.</summary>
+        /// <summary>Runs the form's start-up (Main_Load) as showing it would, without the device polling.</summary>
         public static void Load(Main main)
         {
             Click(main, "Main_Load");
+            StopPolling(main);
+        }
+
+        /// <summary>Ends the device polling that Main_Load starts, as Main_FormClosing does.</summary>
+        public static void StopPolling(Main main)
+        {
+            PropertyInfo running = typeof(Main).GetProperty("IsContainSKPRunning", BindingFlags.Instance | BindingFlags.NonPublic);
+            Thread poll = (Thread)typeof(Main).GetProperty("readDiskThread", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(main);
+            while (poll != null && poll.IsAlive && !(bool)running.GetValue(main))
+                Thread.Sleep(1);
+            running.SetValue(main, false);
+            if (poll != null)
+            {
+                poll.Abort();
+                poll.Join();
+            }
         }
 
         public static void Click(object target, string handler)

@@ -158,7 +158,7 @@ namespace EVLALIO.GalviVan
                 // single dialog, not one every two seconds.
                 if (myProcessBar.ShowDialog() == DialogResult.OK)
                 {
-                    skpkl = myProcessBar.TextBoxValue;
+                    ApplicationConfig.Skpkl = myProcessBar.TextBoxValue;
 
                     userInfo.ThreadIsRunning = false;
                     myProcessBar.Close();//关闭口令修改窗口

@@ -274,6 +274,7 @@ namespace EVLALIO.GalviVan
             this.loadKeFuWeiXin();
             this.loadImportantNotice();
             this.loadUnreadNoticeNumber();
+            this.loadUserInfo();
         }
 
         private void loadUnreadNoticeNumber()

@@ -63,7 +63,7 @@ namespace EVLALIO.GalviVan
                                     "<body yylxdm=\"1\"><input>" +
                                     "<nsrsbh>" + userInfo.Nsrsbh + "</nsrsbh>" +
                                     "<skpbh>" + userInfo.Skpbh + "</skpbh>" +
-                                    "<skpkl>88888888</skpkl>" +
+                                    "<skpkl>" + ApplicationConfig.Skpkl + "</skpkl>" +
                                     "<keypwd>" + ApplicationConfig.Keypwd + "</keypwd>" +
                                     "<fplxdm>" + fplxdm + "</fplxdm></input></body></business>";
 
@@ -84,7 +84,7 @@ namespace EVLALIO.GalviVan
                                     "<body yylxdm=\"1\"><input>" +
                                     "<nsrsbh>" + userInfo.Nsrsbh + "</nsrsbh>" +
                                     "<skpbh>" + userInfo.Skpbh + "</skpbh>" +
-                                    "<skpkl>88888888</skpkl>" +
+                                    "<skpkl>" + ApplicationConfig.Skpkl + "</skpkl>" +
                                     "<keypwd>" + ApplicationConfig.Keypwd + "</keypwd>" +
                                     "<fplxdm>" + fplxdm + "</fplxdm></input></body></business>";
                         sResult_JKXX = new StringBuilder(MaxRequestLenght);

@@ -91,6 +91,7 @@ namespace PortalServer
             if (type != null)
                 c.Response.ContentType = type;
             c.Response.KeepAlive = false;
+            c.Response.AddHeader("Proxy-Connection", "close"); // what a client behind http_proxy reads
             c.Response.ContentLength64 = data.Length;
             c.Response.OutputStream.Write(data, 0, data.Length);
             c.Response.Close();

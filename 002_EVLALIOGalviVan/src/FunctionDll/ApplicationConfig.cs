@@ -14,7 +14,7 @@ namespace EVLALIO.GalviVan.FunctionDll
         /// <summary>
         /// 税控盘默认口令
         /// </summary>
-        public const string Skpkl = "88888888";
+        public static string Skpkl = "88888888";
 
         /// <summary>
         /// 电子税票锁加密密钥

@@ -41,7 +41,7 @@ namespace EVLALIO.GalviVan.FunctionDll
                              "<business comment=\"税控盘信息查询\" id=\"SKPXXCX\">" +
                              "<body yylxdm=\"1\">" +
                              "<input>" +
-                             "<skpkl>88888888</skpkl>" +
+                             "<skpkl>" + ApplicationConfig.Skpkl + "</skpkl>" +
                              "</input>" +
                              "</body>" +
                              "</business>";
