@@ -1,6 +1,6 @@
 // Stand-in for the portal's pages: article content pages, the payment pages (orders are recorded unpaid),
-// the e-invoice platform's list and PDF download (web.hydzfp.com), and two test-only endpoints: /stub/pay?order=NO[&company=NAME] marks an order paid, /stub/sms?mobile=M
-// shows the last SMS code sent to a mobile.
+// the e-invoice platform's list and PDF download (web.hydzfp.com), and three test-only endpoints: /stub/pay?order=NO[&company=NAME] marks an order paid, /stub/sms?mobile=M
+// shows the last SMS code sent to a mobile, /stub/contract?taxno=NO&days=N moves the end of the company's invoicing contracts to N days from now.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -46,6 +46,10 @@ namespace PortalServer
                         return Pdf(query, out type);
                     case "/stub/pay":
                         text = Pay(query["order"], query["company"]);
+                        type = "text/plain; charset=utf-8";
+                        break;
+                    case "/stub/contract":
+                        text = Contract(query["taxno"], query["days"]);
                         type = "text/plain; charset=utf-8";
                         break;
                     case "/stub/sms":
@@ -127,6 +131,17 @@ namespace PortalServer
             Store.AddOrder(orderNo, form["CompanyName"].Trim(), form["CompanyTax"], form["payamount"], form["ProductList"], form["paytype"], form["manager_id"], form["remark"], "pinganyun");
             string page = "http://www.portal.example/api/payment/pinganyun/index.aspx?order_id=" + orderNo;
             return Store.Json(new { status = "1", msg = "下单成功", msg_body = new { order_id = orderNo, qr_code_info = new { qr_code = page } } });
+        }
+
+        private static string Contract(string taxNo, string days)
+        {
+            DataRow company = Store.Company("khTaxNo", taxNo);
+            double value;
+            if (company == null || !double.TryParse(days, out value))
+                return null;
+            foreach (DataRow row in Store.Db.Tables["kp_contract"].Select("company_id=" + company["id"]))
+                row["EndDate"] = DateTime.Now.AddDays(value);
+            return "ok";
         }
 
         private static string Pay(string orderNo, string company)

@@ -225,7 +225,7 @@ namespace EVLALIO.GalviVan.FunctionDll
                     FullPathList.Add(InstallDir + "\\" + UserInfo.Nsrsbh);
                 }
 
-                bool IsSuccess = CompressMulti(FullPathList, "kprjbf" + "\\" + ZipFullName, true);
+                bool IsSuccess = CompressMulti(FullPathList, AppDomain.CurrentDomain.BaseDirectory + "kprjbf" + "\\" + ZipFullName, true);
 
                 if (!IsSuccess)
                 {

@@ -154,7 +154,7 @@ namespace EVLALIO.GalviVan.FunctionDll
 
             FullPathList.Add(InstallDir + "\\" + UserInfo.Nsrsbh);
 
-            bool IsSuccess = CompressMulti(FullPathList, "kprjbf" + "\\" + ZipFullName, true);
+            bool IsSuccess = CompressMulti(FullPathList, AppDomain.CurrentDomain.BaseDirectory + "kprjbf" + "\\" + ZipFullName, true);
 
             if (!IsSuccess)
             {
@@ -333,7 +333,7 @@ namespace EVLALIO.GalviVan.FunctionDll
             RegistryKey subKey = registry.OpenSubKey(BankPath);
             string InstallDir = string.Empty;
             string szName = string.Empty;
-            InstallDir = subKey.GetValue("installdir").ToString();
+            InstallDir = subKey.GetValue(strValue).ToString();
             subKey.Close();
             try
             {
