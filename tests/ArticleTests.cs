@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -16,14 +15,6 @@ namespace Tests
     /// <summary>Notices, message centre, product centre, tax services, partner merchants, article detail (J15–J20).</summary>
     public class ArticleTests
     {
-        /// <summary>The text of a dialog: MsgBox's message, the message of Mono's MessageBox form, else the title.</summary>
-        static string Said(Form form)
-        {
-            MsgBox box = form as MsgBox;
-            FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-            return box != null ? box.msgStr : text != null ? (string)text.GetValue(form) : form.Text;
-        }
-
         static Main Open(string company, string taxNo)
         {
             // Not shown, since showing runs Main_Load, whose device polling would replace this company.
@@ -35,14 +26,6 @@ namespace Tests
             user.Nsrsbh = taxNo;
             Ui.Get<Label>(main, "lbl_CompanyName_old").Text = company;
             return main;
-        }
-
-        /// <summary>Closes every dialog the form opens, answering OK and keeping what it said.</summary>
-        static Dialogs Watch(Main main, List<string> said)
-        {
-            Dialogs dialogs = new Dialogs(main);
-            dialogs.Answer = f => { said.Add(Said(f)); return DialogResult.OK; };
-            return dialogs;
         }
 
         /// <summary>The stand-in's read marks of the company, one digit per article in id order.</summary>
@@ -59,11 +42,6 @@ namespace Tests
             return (bool)typeof(Control).GetField("is_visible", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
         }
 
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void NoticesListPageShowAndMarkAllRead()
         {
@@ -71,16 +49,15 @@ namespace Tests
             {
                 // Companies of their own, so that no other test's read marks meet these.
                 string company = "成都公告阅读甲有限公司", other = "成都公告阅读乙有限公司";
-                var said = new List<string>();
                 using (Main main = Open(company, "915101006543219901"))
-                using (Watch(main, said))
+                using (Dialogs dialogs = new Dialogs(main))
                 {
                     Ui.Click(main, "lbl_UnreadMessages_Number_Click_1");
                     DataGridView grid = Ui.Get<DataGridView>(main, "dgvnewlist");
                     Panel pager = Ui.Get<Panel>(main, "panel_new_page");
                     Assert.Equal(10, grid.Rows.Count);
-                    Assert.Equal("共12记录", Find<Label>(pager, "new_page_count").Text);
-                    Ui.Call(main, "new_page_Click", Find<Button>(pager, "new_page_btn2"), EventArgs.Empty);
+                    Assert.Equal("共12记录", Ui.Find<Label>(pager, "new_page_count").Text);
+                    Ui.Call(main, "new_page_Click", Ui.Find<Button>(pager, "new_page_btn2"), EventArgs.Empty);
                     Assert.Equal(2, grid.Rows.Count);
                     Assert.Equal("112", grid.Rows[1].Cells[1].Value.ToString());
 
@@ -91,14 +68,14 @@ namespace Tests
                     Assert.Equal("000000000000", ReadMarks("News", company));
                     Ui.Click(main, "pic_read_news_Click");
                     Assert.Equal("111111111111", ReadMarks("News", company));
-                    Label title = Find<Label>(grid, "dgvnewlist_title112");
+                    Label title = Ui.Find<Label>(grid, "dgvnewlist_title112");
                     Assert.Equal(Color.Blue, title.ForeColor);
 
                     // The list stays on screen when another company's device is plugged in: a click marks that one notice read for it.
                     Ui.Get<User>(main, "userInfo").Nsrmc = other;
                     Ui.Call(main, "dgvnewlist_title_Click", title, EventArgs.Empty);
                     Assert.Equal("000000000001", ReadMarks("News", other));
-                    Assert.Equal(new[] { "已全部阅读完成！" }, said);
+                    Assert.Equal(new[] { "MessageBoxForm:已全部阅读完成！" }, dialogs.Shown);
                 }
             });
         }
@@ -109,26 +86,25 @@ namespace Tests
             Ui.Run(() =>
             {
                 string company = "成都消息阅读有限公司";
-                var said = new List<string>();
                 using (Main main = Open(company, "915101006543219903"))
-                using (Watch(main, said))
+                using (Dialogs dialogs = new Dialogs(main))
                 {
                     Ui.Click(main, "label41_Click");
                     Panel list = Ui.Get<Panel>(main, "dgv_notify_list");
                     Panel pager = Ui.Get<Panel>(main, "panel_notify_page");
-                    Assert.Equal(Color.Red, Find<Label>(list, "dgv_notify_list_title201").ForeColor);
-                    Assert.Equal("共12记录", Find<Label>(pager, "notify_page_count").Text);
-                    Ui.Call(main, "notify_page_Click", Find<Button>(pager, "notify_page_btn2"), EventArgs.Empty);
+                    Assert.Equal(Color.Red, Ui.Find<Label>(list, "dgv_notify_list_title201").ForeColor);
+                    Assert.Equal("共12记录", Ui.Find<Label>(pager, "notify_page_count").Text);
+                    Ui.Call(main, "notify_page_Click", Ui.Find<Button>(pager, "notify_page_btn2"), EventArgs.Empty);
                     Assert.Equal(2, list.Controls.Cast<Control>().Count(c => c.Name.StartsWith("dgv_notify_list_title")));
 
-                    Ui.Call(main, "dgv_notify_list_title_Click", Find<Label>(list, "dgv_notify_list_title212"), EventArgs.Empty);
+                    Ui.Call(main, "dgv_notify_list_title_Click", Ui.Find<Label>(list, "dgv_notify_list_title212"), EventArgs.Empty);
                     Assert.True(Visible(Ui.Get<WebBrowser>(main, "webB_notify")) && !Visible(list));
                     Assert.Equal("000000000001", ReadMarks("message_notify", company));
 
                     Ui.Click(main, "pic_read_notify_Click");
                     Assert.Equal("111111111111", ReadMarks("message_notify", company));
-                    Assert.Equal(Color.Blue, Find<Label>(list, "dgv_notify_list_title211").ForeColor);
-                    Assert.Equal(new[] { "已全部阅读完成！" }, said);
+                    Assert.Equal(Color.Blue, Ui.Find<Label>(list, "dgv_notify_list_title211").ForeColor);
+                    Assert.Equal(new[] { "MessageBoxForm:已全部阅读完成！" }, dialogs.Shown);
                 }
             });
         }
@@ -144,8 +120,8 @@ namespace Tests
                     Ui.Click(main, "btn_product_Click");
                     Panel tiles = Ui.Get<Panel>(main, "panel_product_center");
                     Assert.Equal(5, tiles.Controls.Cast<Control>().Count(c => c.Name.StartsWith("product_centerid")));
-                    Ui.Call(main, "product_center_PictureBox_Click", Find<PictureBox>(tiles, "product_center1"), EventArgs.Empty);
-                    Assert.Equal("services_detail", Ui.Get<TabControl>(main, "MainTabControl").SelectedTab.Name);
+                    Ui.Call(main, "product_center_PictureBox_Click", Ui.Find<PictureBox>(tiles, "product_center1"), EventArgs.Empty);
+                    Assert.Equal("services_detail", Ui.Tab(main));
                     Assert.Equal("当前位置：首页》产品中心》税务UKey", Ui.Get<Label>(main, "label60").Text);
                 }
             });
@@ -156,35 +132,33 @@ namespace Tests
         {
             Ui.Run(() =>
             {
-                var said = new List<string>();
                 using (Main main = Open("成都新办餐饮有限公司", "915101006543210003"))
-                using (Dialogs dialogs = Watch(main, said))
+                using (Dialogs dialogs = new Dialogs(main))
                 {
                     Ui.Get<TabControl>(main, "MainTabControl").SelectedTab = Ui.Get<TabPage>(main, "service");
                     Panel categories = Ui.Get<Panel>(main, "panel_servicecentre");
-                    Assert.Equal("税务咨询", Find<Label>(categories, "servicecentre_category_title0").Text);
-                    Ui.Call(main, "servicecentre_category_PictureBox_Click", Find<PictureBox>(categories, "servicecentre_category0"), EventArgs.Empty);
+                    Assert.Equal("税务咨询", Ui.Find<Label>(categories, "servicecentre_category_title0").Text);
+                    Ui.Call(main, "servicecentre_category_PictureBox_Click", Ui.Find<PictureBox>(categories, "servicecentre_category0"), EventArgs.Empty);
                     Assert.Equal("当前位置：首页》财税服务》税务咨询", Ui.Get<Label>(main, "label38").Text);
                     Panel list = Ui.Get<Panel>(main, "panel_enterprise");
                     Assert.Equal(5, list.Controls.Count);
-                    Ui.Call(main, "page_enterprise_lastBtn_Click", Find<PictureBox>(Ui.Get<Panel>(main, "panel_enterprise_page"), "enterprise_lastBtn"), EventArgs.Empty);
-                    Assert.Equal("社保个税代报", Find<Label>(list, "enterprise_aritlce_title306").Text);
+                    Ui.Call(main, "page_enterprise_lastBtn_Click", Ui.Find<PictureBox>(Ui.Get<Panel>(main, "panel_enterprise_page"), "enterprise_lastBtn"), EventArgs.Empty);
+                    Assert.Equal("社保个税代报", Ui.Find<Label>(list, "enterprise_aritlce_title306").Text);
 
                     // The trial form is filled in and sent; the stand-in records it, and a second click is told so.
                     dialogs.Answer = f =>
                     {
-                        said.Add(Said(f));
                         if (!(f is apply_trial)) return DialogResult.OK;
                         Ui.Get<TextBox>(f, "txt_Name").Text = "李娜";
                         Ui.Get<TextBox>(f, "txt_mobile").Text = "13800000003";
                         f.BeginInvoke((Action)(() => Ui.Click(f, "btn_submit_Click")));
                         return DialogResult.None;
                     };
-                    PictureBox apply = Find<PictureBox>(list, "enterprise_aritlce306");
+                    PictureBox apply = Ui.Find<PictureBox>(list, "enterprise_aritlce306");
                     Ui.Call(main, "servicecentre_apply_PictureBox_Click", apply, EventArgs.Empty);
                     Assert.True(WebService.GetWebService.is_apply_trial(306, 12, "成都新办餐饮有限公司"));
                     Ui.Call(main, "servicecentre_apply_PictureBox_Click", apply, EventArgs.Empty);
-                    Assert.Equal(new[] { "申请试用", "申请成功，我们的工作人员会尽快与您联系！", "已申请试用！" }, said);
+                    Assert.Equal(new[] { "apply_trial:申请试用", "MsgBox:申请成功，我们的工作人员会尽快与您联系！", "MessageBoxForm:已申请试用！" }, dialogs.Shown);
                 }
             });
         }
@@ -200,7 +174,7 @@ namespace Tests
                     Ui.Get<TabControl>(main, "MainTabControl").SelectedTab = Ui.Get<TabPage>(main, "qiyejinrong");
                     Panel tiles = Ui.Get<Panel>(main, "panel_enterprise_finance");
                     Assert.Equal(4, tiles.Controls.Cast<Control>().Count(c => c.Name.StartsWith("enterprise_financeid")));
-                    Ui.Call(main, "enterprise_finance_PictureBox_Click", Find<PictureBox>(tiles, "enterprise_finance2"), EventArgs.Empty);
+                    Ui.Call(main, "enterprise_finance_PictureBox_Click", Ui.Find<PictureBox>(tiles, "enterprise_finance2"), EventArgs.Empty);
                     Assert.Equal("当前位置：首页》合作商户》企业商旅服务", Ui.Get<Label>(main, "label60").Text);
                 }
             });

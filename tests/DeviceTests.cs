@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using EVLALIO.GalviVan;
 using EVLALIO.GalviVan.FunctionDll;
@@ -17,41 +15,17 @@ namespace Tests
     {
         const string Skp1001 = "kind=skp\nnsrmc=成都示例科技有限公司\nnsrsbh=915101006543210001\nskpbh=661234567890\nswjgmc=国家税务总局成都市税务局";
 
-        /// <summary>Starts Main with the device plugged in, runs the body, then stops the device polling.</summary>
+        /// <summary>Starts Main with the device plugged in (<see cref="Ui.WithDevice"/>), then resets the typed passwords, which outlive the form.</summary>
         static void WithDevice(string device, Action<Main, Dialogs> body)
         {
-            Ui.Run(() =>
-            {
-                Device.Plug(device.Split('\n'));
-                Main main = new Main();
-                Dialogs dialogs = new Dialogs(main);
-                try
-                {
-                    IntPtr handle = main.Handle; // the polling thread reaches the labels through BeginInvoke
-                    Ui.Click(main, "Main_Load"); // with the device polling, which Ui.Load stops
-                    body(main, dialogs);
-                }
-                finally
-                {
-                    Device.Unplug();
-                    Ui.StopPolling(main);
-                    dialogs.Dispose();
-                    main.Dispose();
-                    ApplicationConfig.Skpkl = ApplicationConfig.UkeyKl = "88888888"; // the typed passwords outlive the form
-                }
-            });
-        }
-
-        /// <summary>Pumps until the condition holds (at most 15 s).</summary>
-        static void Until(Func<bool> condition)
-        {
-            for (DateTime end = DateTime.Now.AddSeconds(15); !condition() && DateTime.Now < end; ) Ui.Pump(50);
+            try { Ui.WithDevice(device.Split('\n'), body); }
+            finally { ApplicationConfig.Skpkl = ApplicationConfig.UkeyKl = "88888888"; }
         }
 
         /// <summary>Waits until the sidebar shows the company name.</summary>
         static void Identified(Main main, string name)
         {
-            Until(() => Ui.Get<Label>(main, "lbl_compayName").Text == name && User(main).dtSkwContract != null);
+            Ui.Until(() => Ui.Get<Label>(main, "lbl_compayName").Text == name && User(main).dtSkwContract != null);
             Assert.Equal(name, Ui.Get<Label>(main, "lbl_compayName").Text);
             Ui.Pump(200);
         }
@@ -85,7 +59,7 @@ namespace Tests
                 Assert.Single(infos);
                 Assert.True(User(main).IsMember);
                 Device.Unplug();
-                Until(() => Ui.Get<Label>(main, "lbl_compayTaxNo").Text == "---");
+                Ui.Until(() => Ui.Get<Label>(main, "lbl_compayTaxNo").Text == "---");
                 Assert.Equal("---", Ui.Get<Label>(main, "lbl_compayName").Text);
                 Assert.Equal("---", Ui.Get<Label>(main, "lbl_compayTaxNo").Text);
             });
@@ -122,7 +96,7 @@ namespace Tests
                 Identified(main, "成都示例科技有限公司");
                 Ui.Click(main, "btn_QueryInvoice_Click");
                 Panel panel = Ui.Get<Panel>(main, "panel_invoice");
-                Until(() => panel.Controls.Count == 4);
+                Ui.Until(() => panel.Controls.Count == 4);
                 string rows = string.Join("|", panel.Controls.Cast<Control>().Select(c => c.Text));
                 Assert.Contains("专用发票：剩余份数 25  开票截止日期：2099-01-15", rows);
                 Assert.Contains("电子发票：剩余份数 300 开票截止日期：2099-01-15", rows);
@@ -144,11 +118,11 @@ namespace Tests
                 Assert.Equal("", File.ReadAllText(log));
 
                 Device.Unplug();
-                Until(() => Ui.Get<Label>(main, "lbl_compayTaxNo").Text == "---");
+                Ui.Until(() => Ui.Get<Label>(main, "lbl_compayTaxNo").Text == "---");
                 Device.Plug(Skp1001.Split('\n'));
                 Identified(main, "成都示例科技有限公司");
                 Ui.Click(main, "pictureBox12_Click");
-                Until(() => File.ReadAllText(log).Contains("StartBW8Client"));
+                Ui.Until(() => File.ReadAllText(log).Contains("StartBW8Client"));
                 Assert.Contains("StartBW8Client", File.ReadAllText(log));
             });
         }

@@ -80,6 +80,47 @@ namespace Tests
             }
         }
 
+        /// <summary>Runs the body on a new Main that has run its start-up (<see cref="Load"/>), with a <see cref="Dialogs"/> active.</summary>
+        public static void WithMain(Action<Main, Dialogs> body)
+        {
+            Run(() =>
+            {
+                using (Main main = new Main())
+                using (Dialogs dialogs = new Dialogs(main))
+                {
+                    Load(main);
+                    body(main, dialogs);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Plugs the device in, starts Main with its device polling (Main_Load, not <see cref="Load"/>), runs the body,
+        /// then pulls the device out and stops the polling.
+        /// </summary>
+        public static void WithDevice(string[] device, Action<Main, Dialogs> body)
+        {
+            Run(() =>
+            {
+                Device.Plug(device);
+                Main main = new Main();
+                Dialogs dialogs = new Dialogs(main);
+                try
+                {
+                    IntPtr handle = main.Handle; // the polling thread reaches the labels through BeginInvoke
+                    Click(main, "Main_Load");
+                    body(main, dialogs);
+                }
+                finally
+                {
+                    Device.Unplug();
+                    StopPolling(main);
+                    dialogs.Dispose();
+                    main.Dispose();
+                }
+            });
+        }
+
         public static void Click(object target, string handler)
         {
             Call(target, handler, target, EventArgs.Empty);
@@ -88,6 +129,24 @@ namespace Tests
         public static T Get<T>(object target, string field)
         {
             return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>The named control anywhere below the parent.</summary>
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>The name of Main's selected tab.</summary>
+        public static string Tab(Main main)
+        {
+            return Get<TabControl>(main, "MainTabControl").SelectedTab.Name;
+        }
+
+        /// <summary>Pumps until the condition holds (at most 15 s).</summary>
+        public static void Until(Func<bool> condition)
+        {
+            for (DateTime end = DateTime.Now.AddSeconds(15); !condition() && DateTime.Now < end; ) Pump(50);
         }
 
         /// <summary>Pumps the message loop for the given time.</summary>
@@ -123,6 +182,13 @@ namespace Tests
             return file;
         }
 
+        /// <summary>Plugs a tax-control disk of the company in and lets the program read it (J7's path); the caller pulls it out.</summary>
+        public static void Read(Main main, string name, string taxNo)
+        {
+            Plug("kind=skp", "nsrmc=" + name, "nsrsbh=" + taxNo, "skpbh=661234567890", "swjgmc=国家税务总局成都市税务局", "password=88888888");
+            Ui.Call(main, "GetSKPBaseInfo");
+        }
+
         public static void Unplug()
         {
             Environment.SetEnvironmentVariable("TAXDEVICE", null);
@@ -130,8 +196,8 @@ namespace Tests
     }
 
     /// <summary>
-    /// Closes every other form that opens while it is active (forms already open are left alone), recording its type and message, and
-    /// answering with the result that <see cref="Answer"/> chooses.
+    /// Closes every other form that opens while it is active (forms already open are left alone), recording its type and message
+    /// (MsgBox's msgStr, the text of Mono's MessageBox form, else the title), and answering with the result that <see cref="Answer"/> chooses.
     /// </summary>
     public sealed class Dialogs : IDisposable
     {
@@ -151,7 +217,8 @@ namespace Tests
                     if (seen.Contains(form) || !form.Visible) continue;
                     seen.Add(form);
                     MsgBox box = form as MsgBox;
-                    Shown.Add(form.GetType().Name + ":" + (box != null ? box.msgStr : form.Text));
+                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Shown.Add(form.GetType().Name + ":" + (box != null ? box.msgStr : text != null ? (string)text.GetValue(form) : form.Text));
                     DialogResult result = Answer(form);
                     if (form.Modal) form.DialogResult = result;
                     else form.Close();

@@ -11,24 +11,6 @@ namespace Tests
     /// <summary>The home page's web-service parts (J2–J6, J8) and the small pages (J25).</summary>
     public class HomeTests
     {
-        static void OnHome(Action<Main, Dialogs> body)
-        {
-            Ui.Run(() =>
-            {
-                using (Main main = new Main())
-                using (Dialogs dialogs = new Dialogs(main))
-                {
-                    Ui.Load(main);
-                    body(main, dialogs);
-                }
-            });
-        }
-
-        static string Tab(Main main)
-        {
-            return Ui.Get<TabControl>(main, "MainTabControl").SelectedTab.Name;
-        }
-
         static PictureBox Tile(Main main, string panel, int index)
         {
             return (PictureBox)Ui.Get<Panel>(main, panel).Controls[index];
@@ -37,14 +19,14 @@ namespace Tests
         [Fact]
         public void TheBannerRotatesAndAClickOpensThePromotedItem()
         {
-            OnHome((main, dialogs) =>
+            Ui.WithMain((main, dialogs) =>
             {
                 PictureBox banner = (PictureBox)Ui.Get<Panel>(main, "pnl_banner").Controls["banner_pic"];
                 Assert.Equal(4, banner.Controls.OfType<RadioButton>().Count());
                 Ui.Click(main, "timer_banner_Tick");
                 Assert.True(((RadioButton)banner.Controls["banner_id1"]).Checked);
                 Ui.Click(main, "Picbok_banner_Click");
-                Assert.Equal("services_detail", Tab(main));
+                Assert.Equal("services_detail", Ui.Tab(main));
                 Assert.Equal("当前位置：首页》产品中心》电子发票平台", Ui.Get<Label>(main, "label60").Text);
             });
         }
@@ -52,11 +34,11 @@ namespace Tests
         [Fact]
         public void TaxAreaTilesOpenTheirArticle()
         {
-            OnHome((main, dialogs) =>
+            Ui.WithMain((main, dialogs) =>
             {
                 Assert.Equal(3, Ui.Get<Panel>(main, "pnl_serviceContent").Controls.Count);
                 Ui.Call(main, "ImgTaxArea_Click", Tile(main, "pnl_serviceContent", 0), EventArgs.Empty);
-                Assert.Equal("services_detail", Tab(main));
+                Assert.Equal("services_detail", Ui.Tab(main));
                 Assert.Equal("当前位置：首页》产品中心》发票查验助手", Ui.Get<Label>(main, "label60").Text);
             });
         }
@@ -64,7 +46,7 @@ namespace Tests
         [Fact]
         public void RecommendedApplicationTilesComeFromBanner13AndAnEmptyOneIsInDevelopment()
         {
-            OnHome((main, dialogs) =>
+            Ui.WithMain((main, dialogs) =>
             {
                 Assert.Equal(3, Ui.Get<Panel>(main, "pnl_application").Controls.Count);
                 Assert.StartsWith("http://", (string)Tile(main, "pnl_application", 0).Tag);
@@ -76,7 +58,7 @@ namespace Tests
         [Fact]
         public void HeadlineUnreadCountQrCodeAndPromotionPopup()
         {
-            OnHome((main, dialogs) =>
+            Ui.WithMain((main, dialogs) =>
             {
                 Assert.StartsWith("关于开展2026年度增值税发票系统升级的通知   ", Ui.Get<Label>(main, "lbl_notice").Text);
                 int unread = WebService.GetWebService.GetUnreadNoticeNumber("");
@@ -93,7 +75,7 @@ namespace Tests
         [Fact]
         public void TheUpdateCheckOfTheCurrentVersionDoesNothing()
         {
-            OnHome((main, dialogs) =>
+            Ui.WithMain((main, dialogs) =>
             {
                 Assert.Equal(0, Ui.Get<int>(main, "UpdateStateCode"));
                 Assert.DoesNotContain("更新程序不存在", dialogs.Text);
@@ -106,13 +88,12 @@ namespace Tests
             string shown = null;
             Action<string, string> popup = (name, taxNo) => Ui.Run(() =>
             {
-                Device.Plug("kind=skp", "nsrmc=" + name, "nsrsbh=" + taxNo, "skpbh=661234567890", "swjgmc=国家税务总局成都市税务局", "password=88888888");
                 try
                 {
                     using (Main main = new Main())
                     using (Dialogs dialogs = new Dialogs(main))
                     {
-                        Ui.Call(main, "GetSKPBaseInfo");
+                        Device.Read(main, name, taxNo);
                         Ui.Call(main, "Timer_unread_Tick", new Timer(), EventArgs.Empty);
                         shown = dialogs.Text;
                     }
@@ -133,14 +114,14 @@ namespace Tests
         [Fact]
         public void SmallPagesAndNavigation()
         {
-            OnHome((main, dialogs) =>
+            Ui.WithMain((main, dialogs) =>
             {
                 Ui.Click(main, "btn_product_Click");
-                Assert.Equal("products", Tab(main));
+                Assert.Equal("products", Ui.Tab(main));
                 Ui.Click(main, "btn_home_Click");
-                Assert.Equal("home", Tab(main));
+                Assert.Equal("home", Ui.Tab(main));
                 Ui.Click(main, "btn_menu_about_Click");
-                Assert.Equal("aboutUs", Tab(main));
+                Assert.Equal("aboutUs", Ui.Tab(main));
                 string guide = null;
                 dialogs.Answer = f => { if (f is WeixinImg) guide = ((WeixinImg)f).ImgUrl; return DialogResult.Cancel; };
                 Ui.Click(main, "btn_novice_guide_Click");

@@ -18,34 +18,20 @@ namespace Tests
         private const string Member = "915101006543210001", NonMember = "915101006543210002", Expired = "915101006543210004", NearExpiry = "915101006543210005";
 
         /// <summary>
-        /// Plugs a tax-control disk of the company in, starts the program, waits until its device reader
-        /// has looked the company up, runs the body (the dialogs shown so far cleared), then stops the reader.
+        /// Plugs a tax-control disk of the company in and starts the program (<see cref="Ui.WithDevice"/>), waits until its device
+        /// reader has looked the company up, then runs the body (the dialogs shown so far cleared).
         /// </summary>
         private static void WithCompany(string taxNo, Action<Main, Dialogs> body)
         {
-            Ui.Run(() =>
+            string name = WebService.GetWebService.GetUserInfoByTaxNo(taxNo).Tables[0].Rows[0]["khName"].ToString();
+            Ui.WithDevice(new[] { "kind=skp", "nsrmc=" + name, "nsrsbh=" + taxNo, "skpbh=661234567890", "swjgmc=国家税务总局成都市税务局" }, (main, dialogs) =>
             {
-                Device.Plug("kind=skp", "nsrmc=" + WebService.GetWebService.GetUserInfoByTaxNo(taxNo).Tables[0].Rows[0]["khName"], "nsrsbh=" + taxNo, "skpbh=661234567890", "swjgmc=国家税务总局成都市税务局");
-                Main main = new Main();
-                Dialogs dialogs = new Dialogs(main);
-                try
-                {
-                    Ui.Click(main, "Main_Load"); // with the device reader, which Ui.Load stops
-                    User user = Ui.Get<User>(main, "userInfo");
-                    for (int i = 0; i < 100 && user.dtSkwContract == null; i++)
-                        Ui.Pump(100);
-                    Ui.Pump(1000);
-                    Assert.Equal(taxNo, user.Nsrsbh);
-                    dialogs.Shown.Clear();
-                    body(main, dialogs);
-                }
-                finally
-                {
-                    dialogs.Dispose();
-                    Ui.StopPolling(main);
-                    Device.Unplug();
-                    main.Dispose();
-                }
+                User user = Ui.Get<User>(main, "userInfo");
+                Ui.Until(() => user.dtSkwContract != null);
+                Ui.Pump(1000);
+                Assert.Equal(taxNo, user.Nsrsbh);
+                dialogs.Shown.Clear();
+                body(main, dialogs);
             });
         }
 
@@ -96,7 +82,7 @@ namespace Tests
             {
                 Assert.Contains("服务已经到期", shown);
                 Assert.False(started);
-                Assert.Equal("online_payment", Ui.Get<TabControl>(main, "MainTabControl").SelectedTab.Name);
+                Assert.Equal("online_payment", Ui.Tab(main));
                 Assert.Equal(Expired, Ui.Get<TextBox>(main, "txt_Pay_CompanyName").Text);
             });
         }
@@ -121,7 +107,7 @@ namespace Tests
                 IntPtr handle = Ui.Get<TabControl>(main, "MainTabControl").Handle; // Mono loads a page on a tab change only with a handle
                 dialogs.Answer = f => DialogResult.OK;
                 Ui.Click(main, "btn_Recovery_Click");
-                Assert.Equal("tabreduction", Ui.Get<TabControl>(main, "MainTabControl").SelectedTab.Name);
+                Assert.Equal("tabreduction", Ui.Tab(main));
                 int total = Ui.Get<int>(main, "reduction_totalcount");
                 Assert.Equal(10, grid.Rows.Count);
                 Ui.Call(main, "page_reduction_lastBtn_Click", null, EventArgs.Empty);
@@ -130,8 +116,7 @@ namespace Tests
                 int row = grid.Rows.Cast<DataGridViewRow>().First(r => "20261120180000001.zip".Equals(r.Cells[3].Value)).Index;
                 Ui.Call(main, "Dvg_Backup_list_CellClick", grid, new DataGridViewCellEventArgs(5, row));
                 // The confirmation, the restore window, then its closing message.
-                for (int i = 0; i < 50 && dialogs.Shown.SkipWhile(f => !f.StartsWith("datareduction")).Count() < 2; i++)
-                    Ui.Pump(100);
+                Ui.Until(() => dialogs.Shown.SkipWhile(f => !f.StartsWith("datareduction")).Count() >= 2);
                 Assert.True(File.Exists(Path.Combine(dir, "Data", "readme.txt")));
             });
         }
@@ -143,7 +128,7 @@ namespace Tests
             {
                 Ui.Click(main, "btn_Recovery_Click");
                 Assert.Contains("仅对会员客户开放", dialogs.Text);
-                Assert.NotEqual("tabreduction", Ui.Get<TabControl>(main, "MainTabControl").SelectedTab.Name);
+                Assert.NotEqual("tabreduction", Ui.Tab(main));
             });
         }
 

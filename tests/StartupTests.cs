@@ -12,48 +12,38 @@ namespace Tests
         [Fact]
         public void WithNoServerTheStartShowsTheOfflineMessageAndDisablesNavigation()
         {
-            Ui.Run(() =>
+            var ws = WebService.GetWebService;
+            string url = ws.Url;
+            IWebProxy proxy = ws.Proxy;
+            ws.Url = "http://127.0.0.1:1/api/webservice.asmx";
+            ws.Proxy = new WebProxy();
+            try
             {
-                var ws = WebService.GetWebService;
-                string url = ws.Url;
-                IWebProxy proxy = ws.Proxy;
-                ws.Url = "http://127.0.0.1:1/api/webservice.asmx";
-                ws.Proxy = new WebProxy();
-                try
+                Ui.WithMain((main, dialogs) =>
                 {
-                    using (Main main = new Main())
-                    using (Dialogs dialogs = new Dialogs(main))
-                    {
-                        Ui.Load(main);
-                        Ui.Pump(300);
-                        Assert.Contains("MsgBox:链接服务器失败", dialogs.Text);
-                        Assert.False(Ui.Get<PictureBox>(main, "btn_home").Enabled);
-                        Assert.False(Ui.Get<PictureBox>(main, "btn_product").Enabled);
-                        Assert.NotEqual("2.0.6", Ui.Get<Label>(main, "lba_ver").Text);
-                    }
-                }
-                finally
-                {
-                    ws.Url = url;
-                    ws.Proxy = proxy;
-                }
-            });
+                    Ui.Pump(300);
+                    Assert.Contains("MsgBox:链接服务器失败", dialogs.Text);
+                    Assert.False(Ui.Get<PictureBox>(main, "btn_home").Enabled);
+                    Assert.False(Ui.Get<PictureBox>(main, "btn_product").Enabled);
+                    Assert.NotEqual("2.0.6", Ui.Get<Label>(main, "lba_ver").Text);
+                });
+            }
+            finally
+            {
+                ws.Url = url;
+                ws.Proxy = proxy;
+            }
         }
 
         [Fact]
         public void WithTheServerTheStartShowsTheVersionAndLoadsTheHomePage()
         {
-            Ui.Run(() =>
+            Ui.WithMain((main, dialogs) =>
             {
-                using (Main main = new Main())
-                using (Dialogs dialogs = new Dialogs(main))
-                {
-                    Ui.Load(main);
-                    Ui.Pump(300);
-                    Assert.Equal("2.0.6", Ui.Get<Label>(main, "lba_ver").Text);
-                    Assert.True(Ui.Get<PictureBox>(main, "btn_home").Enabled);
-                    Assert.DoesNotContain("链接服务器失败", dialogs.Text);
-                }
+                Ui.Pump(300);
+                Assert.Equal("2.0.6", Ui.Get<Label>(main, "lba_ver").Text);
+                Assert.True(Ui.Get<PictureBox>(main, "btn_home").Enabled);
+                Assert.DoesNotContain("链接服务器失败", dialogs.Text);
             });
         }
     }

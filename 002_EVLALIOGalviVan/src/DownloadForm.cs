@@ -84,19 +84,11 @@ namespace EVLALIO.GalviVan
             this.lbl_progress = new Label();
             this.SuspendLayout();
             // 
-            // lbl_title
-            // 
-            this.lbl_title.Text = "文件下载";
-            // 
             // panel1
             // 
-            this.panel1.BackColor = Color.White;
-            this.panel1.BorderStyle = BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.lbl_file);
             this.panel1.Controls.Add(this.progressBar1);
             this.panel1.Controls.Add(this.lbl_progress);
-            this.panel1.Location = new Point(0, 39);
-            this.panel1.Size = new Size(400, 121);
             // 
             // lbl_file
             // 
@@ -116,16 +108,10 @@ namespace EVLALIO.GalviVan
             this.lbl_progress.Location = new Point(20, 75);
             this.lbl_progress.Size = new Size(358, 22);
             // 
-            // DownloadForm
+            // DownloadForm（下载时在任务栏显示）
             // 
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(400, 160);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(MsgBox.CreateTopBar(this.lbl_title, this.btn_close, 400, new EventHandler(this.btn_close_Click)));
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "DownloadForm";
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "文件下载";
+            MsgBox.InitFrame(this, "DownloadForm", "文件下载", new Size(400, 160), this.panel1, this.lbl_title, this.btn_close, new EventHandler(this.btn_close_Click));
+            this.ShowInTaskbar = true;
             this.ResumeLayout(false);
         }
 

@@ -26,32 +26,56 @@ namespace EVLALIO.GalviVan
 
         private void InitializeComponent()
         {
-            this.pnl_top = new Panel { BackColor = Color.FromArgb(38, 68, 247), Location = new Point(0, 0), Size = new Size(400, 40) };
-            this.lbl_title = new Label { AutoSize = true, Font = new Font("微软雅黑", 16F, FontStyle.Bold, GraphicsUnit.Pixel), ForeColor = Color.White, Location = new Point(22, 10), Text = "企业信息" };
-            this.btn_close = new PictureBox { Cursor = Cursors.Hand, Image = Properties.Resources.btn_close, Location = new Point(360, 5), Size = new Size(30, 30), SizeMode = PictureBoxSizeMode.CenterImage };
-            this.btn_close.Click += new EventHandler(this.btn_close_Click);
-            this.pnl_top.Controls.AddRange(new Control[] { this.lbl_title, this.btn_close });
-            this.panel1 = new Panel { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(0, 39), Size = new Size(400, 221) };
-            this.lbl_nsrmc = new Label { Location = new Point(20, 20), Size = new Size(360, 20) };
-            this.lbl_nsrsbh = new Label { Location = new Point(20, 48), Size = new Size(360, 20) };
-            this.lbl_diskType = new Label { Location = new Point(20, 76), Size = new Size(360, 20) };
-            this.lbl_msg = new Label { ForeColor = Color.Red, Location = new Point(20, 108), Size = new Size(360, 50) };
-            this.btn_ok = new Button { BackColor = Color.FromArgb(38, 68, 247), Cursor = Cursors.Hand, FlatStyle = FlatStyle.Flat, ForeColor = Color.White, Location = new Point(150, 170), Size = new Size(100, 32), Text = "我知道了" };
-            this.btn_ok.Click += new EventHandler(this.btn_close_Click);
-            this.panel1.Controls.AddRange(new Control[] { this.lbl_nsrmc, this.lbl_nsrsbh, this.lbl_diskType, this.lbl_msg, this.btn_ok });
-            this.AutoScaleMode = AutoScaleMode.None;
-            this.ClientSize = new Size(400, 260);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(this.pnl_top);
-            this.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "EnterpriseInfo";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "企业信息";
+            this.lbl_title = new Label();
+            this.btn_close = new PictureBox();
+            this.panel1 = new Panel();
+            this.lbl_nsrmc = new Label();
+            this.lbl_nsrsbh = new Label();
+            this.lbl_diskType = new Label();
+            this.lbl_msg = new Label();
+            this.btn_ok = MsgBox.CreateButton("我知道了", new EventHandler(this.btn_close_Click));
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.lbl_nsrmc);
+            this.panel1.Controls.Add(this.lbl_nsrsbh);
+            this.panel1.Controls.Add(this.lbl_diskType);
+            this.panel1.Controls.Add(this.lbl_msg);
+            this.panel1.Controls.Add(this.btn_ok);
+            // 
+            // lbl_nsrmc
+            // 
+            this.lbl_nsrmc.Location = new Point(20, 20);
+            this.lbl_nsrmc.Size = new Size(360, 20);
+            // 
+            // lbl_nsrsbh
+            // 
+            this.lbl_nsrsbh.Location = new Point(20, 48);
+            this.lbl_nsrsbh.Size = new Size(360, 20);
+            // 
+            // lbl_diskType
+            // 
+            this.lbl_diskType.Location = new Point(20, 76);
+            this.lbl_diskType.Size = new Size(360, 20);
+            // 
+            // lbl_msg
+            // 
+            this.lbl_msg.ForeColor = Color.Red;
+            this.lbl_msg.Location = new Point(20, 108);
+            this.lbl_msg.Size = new Size(360, 50);
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Location = new Point(150, 170);
+            this.btn_ok.Size = new Size(100, 32);
+            // 
+            // EnterpriseInfo
+            // 
+            MsgBox.InitFrame(this, "EnterpriseInfo", "企业信息", new Size(400, 260), this.panel1, this.lbl_title, this.btn_close, new EventHandler(this.btn_close_Click));
+            this.ResumeLayout(false);
         }
 
-        private Panel pnl_top;
         private Label lbl_title;
         private PictureBox btn_close;
         private Panel panel1;

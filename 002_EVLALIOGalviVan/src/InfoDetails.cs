@@ -77,32 +77,57 @@ namespace EVLALIO.GalviVan
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.timer_countDown = new System.Windows.Forms.Timer(this.components) { Interval = 1000 };
+            this.timer_countDown = new System.Windows.Forms.Timer(this.components);
+            this.lbl_title = new Label();
+            this.btn_close = new PictureBox();
+            this.panel1 = new Panel();
+            this.lbl_infoTitle = new Label();
+            this.wb_content = new System.Windows.Forms.WebBrowser();
+            this.btn_pay = MsgBox.CreateButton("立即缴费", new EventHandler(this.btn_pay_Click));
+            this.btn_ok = MsgBox.CreateButton("关闭", new EventHandler(this.btn_close_Click));
+            this.SuspendLayout();
+            // 
+            // timer_countDown
+            // 
+            this.timer_countDown.Interval = 1000;
             this.timer_countDown.Tick += new EventHandler(this.timer_countDown_Tick);
-            this.pnl_top = new Panel { BackColor = Color.FromArgb(38, 68, 247), Location = new Point(0, 0), Size = new Size(600, 40) };
-            this.lbl_title = new Label { AutoSize = true, Font = new Font("微软雅黑", 16F, FontStyle.Bold, GraphicsUnit.Pixel), ForeColor = Color.White, Location = new Point(22, 10), Text = "消息详情" };
-            this.btn_close = new PictureBox { Cursor = Cursors.Hand, Image = Properties.Resources.btn_close, Location = new Point(560, 5), Size = new Size(30, 30), SizeMode = PictureBoxSizeMode.CenterImage };
-            this.btn_close.Click += new EventHandler(this.btn_close_Click);
-            this.pnl_top.Controls.AddRange(new Control[] { this.lbl_title, this.btn_close });
-            this.panel1 = new Panel { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(0, 39), Size = new Size(600, 421) };
-            this.lbl_infoTitle = new Label { Font = new Font("微软雅黑", 16F, FontStyle.Bold, GraphicsUnit.Pixel), Location = new Point(10, 10), Size = new Size(578, 30), TextAlign = ContentAlignment.MiddleCenter };
-            this.wb_content = new System.Windows.Forms.WebBrowser { Location = new Point(10, 45), Size = new Size(578, 315) };
-            this.btn_pay = new Button { BackColor = Color.FromArgb(255, 102, 0), Cursor = Cursors.Hand, FlatStyle = FlatStyle.Flat, ForeColor = Color.White, Location = new Point(180, 375), Size = new Size(110, 32), Text = "立即缴费", Visible = false };
-            this.btn_pay.Click += new EventHandler(this.btn_pay_Click);
-            this.btn_ok = new Button { BackColor = Color.FromArgb(38, 68, 247), Cursor = Cursors.Hand, FlatStyle = FlatStyle.Flat, ForeColor = Color.White, Location = new Point(310, 375), Size = new Size(110, 32), Text = "关闭" };
-            this.btn_ok.Click += new EventHandler(this.btn_close_Click);
-            this.panel1.Controls.AddRange(new Control[] { this.lbl_infoTitle, this.wb_content, this.btn_pay, this.btn_ok });
-            this.AutoScaleMode = AutoScaleMode.None;
-            this.ClientSize = new Size(600, 460);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(this.pnl_top);
-            this.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "InfoDetails";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "消息详情";
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.lbl_infoTitle);
+            this.panel1.Controls.Add(this.wb_content);
+            this.panel1.Controls.Add(this.btn_pay);
+            this.panel1.Controls.Add(this.btn_ok);
+            // 
+            // lbl_infoTitle
+            // 
+            this.lbl_infoTitle.Font = new Font("微软雅黑", 16F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(134)));
+            this.lbl_infoTitle.Location = new Point(10, 10);
+            this.lbl_infoTitle.Size = new Size(578, 30);
+            this.lbl_infoTitle.TextAlign = ContentAlignment.MiddleCenter;
+            // 
+            // wb_content
+            // 
+            this.wb_content.Location = new Point(10, 45);
+            this.wb_content.Size = new Size(578, 315);
+            // 
+            // btn_pay
+            // 
+            this.btn_pay.BackColor = Color.FromArgb(255, 102, 0);
+            this.btn_pay.Location = new Point(180, 375);
+            this.btn_pay.Size = new Size(110, 32);
+            this.btn_pay.Visible = false;
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Location = new Point(310, 375);
+            this.btn_ok.Size = new Size(110, 32);
+            // 
+            // InfoDetails
+            // 
+            MsgBox.InitFrame(this, "InfoDetails", "消息详情", new Size(600, 460), this.panel1, this.lbl_title, this.btn_close, new EventHandler(this.btn_close_Click));
             this.Load += new EventHandler(this.InfoDetails_Load);
+            this.ResumeLayout(false);
         }
 
         protected override void Dispose(bool disposing)
@@ -116,7 +141,6 @@ namespace EVLALIO.GalviVan
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Timer timer_countDown;
-        private Panel pnl_top;
         private Label lbl_title;
         private PictureBox btn_close;
         private Panel panel1;

@@ -77,27 +77,46 @@ namespace EVLALIO.GalviVan
         }
 
         /// <summary>
-        /// 弹窗顶部的蓝色标题栏（标题 + 关闭图片）
+        /// 弹窗的框架：顶部蓝色标题栏（标题 + 关闭图片，close 为 null 时不带关闭）、其下白色带边框的主体 body，
+        /// 以及无边框、不在任务栏显示、居中于父窗体的窗体设置；text 为标题栏文字和窗体标题
         /// </summary>
-        internal static Panel CreateTopBar(Label title, PictureBox close, int width, EventHandler closeClick)
+        internal static void InitFrame(Form form, string name, string text, Size clientSize, Panel body, Label title, PictureBox close, EventHandler closeClick)
         {
             Panel pnl_top = new Panel();
             pnl_top.BackColor = Color.FromArgb(38, 68, 247);
             pnl_top.Location = new Point(0, 0);
-            pnl_top.Size = new Size(width, 40);
+            pnl_top.Size = new Size(clientSize.Width, 40);
+            pnl_top.Controls.Add(title);
             title.AutoSize = true;
             title.Font = new Font("微软雅黑", 16F, FontStyle.Bold, GraphicsUnit.Pixel, ((byte)(134)));
             title.ForeColor = Color.White;
             title.Location = new Point(22, 10);
-            close.Cursor = Cursors.Hand;
-            close.Image = global::EVLALIO.GalviVan.Properties.Resources.btn_close;
-            close.Location = new Point(width - 40, 5);
-            close.Size = new Size(30, 30);
-            close.SizeMode = PictureBoxSizeMode.CenterImage;
-            close.Click += closeClick;
-            pnl_top.Controls.Add(title);
-            pnl_top.Controls.Add(close);
-            return pnl_top;
+            title.Text = text;
+            if (close != null)
+            {
+                pnl_top.Controls.Add(close);
+                close.Cursor = Cursors.Hand;
+                close.Image = global::EVLALIO.GalviVan.Properties.Resources.btn_close;
+                close.Location = new Point(clientSize.Width - 40, 5);
+                close.Size = new Size(30, 30);
+                close.SizeMode = PictureBoxSizeMode.CenterImage;
+                close.Click += closeClick;
+            }
+            body.BackColor = Color.White;
+            body.BorderStyle = BorderStyle.FixedSingle;
+            body.Location = new Point(0, 39);
+            body.Size = new Size(clientSize.Width, clientSize.Height - 39);
+            form.AutoScaleMode = AutoScaleMode.None;
+            form.BackColor = Color.White;
+            form.ClientSize = clientSize;
+            form.Controls.Add(body);
+            form.Controls.Add(pnl_top);
+            form.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel, ((byte)(134)));
+            form.FormBorderStyle = FormBorderStyle.None;
+            form.Name = name;
+            form.ShowInTaskbar = false;
+            form.StartPosition = FormStartPosition.CenterParent;
+            form.Text = text;
         }
 
         private void InitializeComponent()
@@ -113,18 +132,10 @@ namespace EVLALIO.GalviVan
             this.btn_skip = CreateButton("跳过", delegate { CloseWith(DialogResult.Ignore); });
             this.SuspendLayout();
             // 
-            // lbl_title
-            // 
-            this.lbl_title.Text = "温馨提示";
-            // 
             // panel1
             // 
-            this.panel1.BackColor = Color.White;
-            this.panel1.BorderStyle = BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.lbl_msg);
             this.panel1.Controls.Add(this.pnl_buttons);
-            this.panel1.Location = new Point(0, 39);
-            this.panel1.Size = new Size(400, 181);
             // 
             // lbl_msg
             // 
@@ -145,16 +156,8 @@ namespace EVLALIO.GalviVan
             // 
             // MsgBox
             // 
+            InitFrame(this, "MsgBox", "温馨提示", new Size(400, 220), this.panel1, this.lbl_title, this.btn_close, delegate { CloseWith(DialogResult.Cancel); });
             this.AcceptButton = this.btn_ok;
-            this.BackColor = Color.White;
-            this.ClientSize = new Size(400, 220);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(MsgBox.CreateTopBar(this.lbl_title, this.btn_close, 400, delegate { CloseWith(DialogResult.Cancel); }));
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "MsgBox";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "温馨提示";
             this.ResumeLayout(false);
         }
 

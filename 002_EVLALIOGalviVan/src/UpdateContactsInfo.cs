@@ -98,36 +98,97 @@ namespace EVLALIO.GalviVan
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            this.timer_countDown = new System.Windows.Forms.Timer(this.components) { Interval = 1000 };
+            this.timer_countDown = new System.Windows.Forms.Timer(this.components);
+            this.lbl_title = new Label();
+            this.btn_close = new PictureBox();
+            this.panel1 = new Panel();
+            this.label1 = new Label();
+            this.txt_Name = new TextBox();
+            this.label2 = new Label();
+            this.txt_mobile = new TextBox();
+            this.btn_sendMsg = new Button();
+            this.label3 = new Label();
+            this.txt_code = new TextBox();
+            this.lbl_info = new Label();
+            this.btn_submit = MsgBox.CreateButton("提交", new EventHandler(this.btn_submit_Click));
+            this.SuspendLayout();
+            // 
+            // timer_countDown
+            // 
+            this.timer_countDown.Interval = 1000;
             this.timer_countDown.Tick += new EventHandler(this.timer_countDown_Tick);
-            this.pnl_top = new Panel { BackColor = Color.FromArgb(38, 68, 247), Location = new Point(0, 0), Size = new Size(400, 40) };
-            this.lbl_title = new Label { AutoSize = true, Font = new Font("微软雅黑", 16F, FontStyle.Bold, GraphicsUnit.Pixel), ForeColor = Color.White, Location = new Point(22, 10), Text = "请完善开票人员信息" };
-            this.btn_close = new PictureBox { Cursor = Cursors.Hand, Image = Properties.Resources.btn_close, Location = new Point(360, 5), Size = new Size(30, 30), SizeMode = PictureBoxSizeMode.CenterImage };
-            this.btn_close.Click += new EventHandler(this.btn_close_Click);
-            this.pnl_top.Controls.AddRange(new Control[] { this.lbl_title, this.btn_close });
-            this.panel1 = new Panel { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(0, 39), Size = new Size(400, 231) };
-            this.label1 = new Label { Location = new Point(20, 23), Size = new Size(80, 20), Text = "联 系 人：" };
-            this.txt_Name = new TextBox { Location = new Point(100, 20), Size = new Size(270, 24) };
-            this.label2 = new Label { Location = new Point(20, 63), Size = new Size(80, 20), Text = "联系电话：" };
-            this.txt_mobile = new TextBox { Location = new Point(100, 60), Size = new Size(150, 24) };
-            this.btn_sendMsg = new Button { Cursor = Cursors.Hand, FlatStyle = FlatStyle.Flat, Location = new Point(260, 58), Size = new Size(110, 28), Text = "发送验证码" };
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.txt_Name);
+            this.panel1.Controls.Add(this.label2);
+            this.panel1.Controls.Add(this.txt_mobile);
+            this.panel1.Controls.Add(this.btn_sendMsg);
+            this.panel1.Controls.Add(this.label3);
+            this.panel1.Controls.Add(this.txt_code);
+            this.panel1.Controls.Add(this.lbl_info);
+            this.panel1.Controls.Add(this.btn_submit);
+            // 
+            // label1
+            // 
+            this.label1.Location = new Point(20, 23);
+            this.label1.Size = new Size(80, 20);
+            this.label1.Text = "联 系 人：";
+            // 
+            // txt_Name
+            // 
+            this.txt_Name.Location = new Point(100, 20);
+            this.txt_Name.Size = new Size(270, 24);
+            // 
+            // label2
+            // 
+            this.label2.Location = new Point(20, 63);
+            this.label2.Size = new Size(80, 20);
+            this.label2.Text = "联系电话：";
+            // 
+            // txt_mobile
+            // 
+            this.txt_mobile.Location = new Point(100, 60);
+            this.txt_mobile.Size = new Size(150, 24);
+            // 
+            // btn_sendMsg
+            // 
+            this.btn_sendMsg.Cursor = Cursors.Hand;
+            this.btn_sendMsg.FlatStyle = FlatStyle.Flat;
+            this.btn_sendMsg.Location = new Point(260, 58);
+            this.btn_sendMsg.Size = new Size(110, 28);
+            this.btn_sendMsg.Text = "发送验证码";
             this.btn_sendMsg.Click += new EventHandler(this.btn_sendMsg_Click);
-            this.label3 = new Label { Location = new Point(20, 103), Size = new Size(80, 20), Text = "验 证 码：" };
-            this.txt_code = new TextBox { Location = new Point(100, 100), Size = new Size(150, 24) };
-            this.lbl_info = new Label { ForeColor = Color.Red, Location = new Point(20, 138), Size = new Size(360, 20), TextAlign = ContentAlignment.MiddleCenter };
-            this.btn_submit = new Button { BackColor = Color.FromArgb(38, 68, 247), Cursor = Cursors.Hand, FlatStyle = FlatStyle.Flat, ForeColor = Color.White, Location = new Point(150, 175), Size = new Size(100, 32), Text = "提交" };
-            this.btn_submit.Click += new EventHandler(this.btn_submit_Click);
-            this.panel1.Controls.AddRange(new Control[] { this.label1, this.txt_Name, this.label2, this.txt_mobile, this.btn_sendMsg, this.label3, this.txt_code, this.lbl_info, this.btn_submit });
-            this.AutoScaleMode = AutoScaleMode.None;
-            this.ClientSize = new Size(400, 270);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(this.pnl_top);
-            this.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "UpdateContactsInfo";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "完善开票人员信息";
+            // 
+            // label3
+            // 
+            this.label3.Location = new Point(20, 103);
+            this.label3.Size = new Size(80, 20);
+            this.label3.Text = "验 证 码：";
+            // 
+            // txt_code
+            // 
+            this.txt_code.Location = new Point(100, 100);
+            this.txt_code.Size = new Size(150, 24);
+            // 
+            // lbl_info
+            // 
+            this.lbl_info.ForeColor = Color.Red;
+            this.lbl_info.Location = new Point(20, 138);
+            this.lbl_info.Size = new Size(360, 20);
+            this.lbl_info.TextAlign = ContentAlignment.MiddleCenter;
+            // 
+            // btn_submit
+            // 
+            this.btn_submit.Location = new Point(150, 175);
+            this.btn_submit.Size = new Size(100, 32);
+            // 
+            // UpdateContactsInfo
+            // 
+            MsgBox.InitFrame(this, "UpdateContactsInfo", "完善开票人员信息", new Size(400, 270), this.panel1, this.lbl_title, this.btn_close, new EventHandler(this.btn_close_Click));
+            this.lbl_title.Text = "请完善开票人员信息";
+            this.ResumeLayout(false);
         }
 
         protected override void Dispose(bool disposing)
@@ -141,7 +202,6 @@ namespace EVLALIO.GalviVan
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Timer timer_countDown;
-        private Panel pnl_top;
         private Label lbl_title;
         private PictureBox btn_close;
         private Panel panel1;

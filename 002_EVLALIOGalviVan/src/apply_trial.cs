@@ -56,32 +56,57 @@ namespace EVLALIO.GalviVan
 
         private void InitializeComponent()
         {
-            this.pnl_top = new Panel { BackColor = Color.FromArgb(38, 68, 247), Location = new Point(0, 0), Size = new Size(360, 40) };
-            this.lbl_title = new Label { AutoSize = true, Font = new Font("微软雅黑", 16F, FontStyle.Bold, GraphicsUnit.Pixel), ForeColor = Color.White, Location = new Point(22, 10), Text = "申请试用" };
-            this.btn_close = new PictureBox { Cursor = Cursors.Hand, Image = Properties.Resources.btn_close, Location = new Point(320, 5), Size = new Size(30, 30), SizeMode = PictureBoxSizeMode.CenterImage };
-            this.btn_close.Click += new EventHandler(this.btn_close_Click);
-            this.pnl_top.Controls.AddRange(new Control[] { this.lbl_title, this.btn_close });
-            this.panel1 = new Panel { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(0, 39), Size = new Size(360, 171) };
-            this.label1 = new Label { Location = new Point(20, 27), Size = new Size(80, 20), Text = "联 系 人：" };
-            this.txt_Name = new TextBox { Location = new Point(100, 24), Size = new Size(220, 24) };
-            this.label2 = new Label { Location = new Point(20, 67), Size = new Size(80, 20), Text = "联系电话：" };
-            this.txt_mobile = new TextBox { Location = new Point(100, 64), Size = new Size(220, 24) };
-            this.btn_submit = new Button { BackColor = Color.FromArgb(38, 68, 247), Cursor = Cursors.Hand, FlatStyle = FlatStyle.Flat, ForeColor = Color.White, Location = new Point(130, 115), Size = new Size(100, 32), Text = "提交申请" };
-            this.btn_submit.Click += new EventHandler(this.btn_submit_Click);
-            this.panel1.Controls.AddRange(new Control[] { this.label1, this.txt_Name, this.label2, this.txt_mobile, this.btn_submit });
-            this.AutoScaleMode = AutoScaleMode.None;
-            this.ClientSize = new Size(360, 210);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(this.pnl_top);
-            this.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "apply_trial";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "申请试用";
+            this.lbl_title = new Label();
+            this.btn_close = new PictureBox();
+            this.panel1 = new Panel();
+            this.label1 = new Label();
+            this.txt_Name = new TextBox();
+            this.label2 = new Label();
+            this.txt_mobile = new TextBox();
+            this.btn_submit = MsgBox.CreateButton("提交申请", new EventHandler(this.btn_submit_Click));
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.txt_Name);
+            this.panel1.Controls.Add(this.label2);
+            this.panel1.Controls.Add(this.txt_mobile);
+            this.panel1.Controls.Add(this.btn_submit);
+            // 
+            // label1
+            // 
+            this.label1.Location = new Point(20, 27);
+            this.label1.Size = new Size(80, 20);
+            this.label1.Text = "联 系 人：";
+            // 
+            // txt_Name
+            // 
+            this.txt_Name.Location = new Point(100, 24);
+            this.txt_Name.Size = new Size(220, 24);
+            // 
+            // label2
+            // 
+            this.label2.Location = new Point(20, 67);
+            this.label2.Size = new Size(80, 20);
+            this.label2.Text = "联系电话：";
+            // 
+            // txt_mobile
+            // 
+            this.txt_mobile.Location = new Point(100, 64);
+            this.txt_mobile.Size = new Size(220, 24);
+            // 
+            // btn_submit
+            // 
+            this.btn_submit.Location = new Point(130, 115);
+            this.btn_submit.Size = new Size(100, 32);
+            // 
+            // apply_trial
+            // 
+            MsgBox.InitFrame(this, "apply_trial", "申请试用", new Size(360, 210), this.panel1, this.lbl_title, this.btn_close, new EventHandler(this.btn_close_Click));
+            this.ResumeLayout(false);
         }
 
-        private Panel pnl_top;
         private Label lbl_title;
         private PictureBox btn_close;
         private Panel panel1;

@@ -7,7 +7,8 @@ using EVLALIO.GalviVan.FunctionDll;
 namespace EVLALIO.GalviVan
 {
     /// <summary>
-    /// 退出时备份开票数据：按设备类型（1 税控盘，2 金税盘，3 税务Ukey）备份，完成后自行关闭
+    /// 退出时备份开票数据：按设备类型（1 税控盘，2 金税盘，3 税务Ukey）备份，完成后自行关闭。
+    /// 一键还原（datareduction）用同一窗口：标题、提示文字和滚动的进度条。
     /// </summary>
     public class databack : Form
     {
@@ -18,7 +19,7 @@ namespace EVLALIO.GalviVan
             InitializeComponent();
         }
 
-        private void databack_Shown(object sender, EventArgs e)
+        protected virtual void databack_Shown(object sender, EventArgs e)
         {
             Thread thread = new Thread(() =>
             {
@@ -42,30 +43,40 @@ namespace EVLALIO.GalviVan
 
         private void InitializeComponent()
         {
-            this.pnl_top = new Panel { BackColor = Color.FromArgb(38, 68, 247), Location = new Point(0, 0), Size = new Size(360, 40) };
-            this.lbl_title = new Label { AutoSize = true, Font = new Font("微软雅黑", 16F, FontStyle.Bold, GraphicsUnit.Pixel), ForeColor = Color.White, Location = new Point(22, 10), Text = "数据备份" };
-            this.pnl_top.Controls.Add(this.lbl_title);
-            this.panel1 = new Panel { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(0, 39), Size = new Size(360, 111) };
-            this.lbl_msg = new Label { Location = new Point(20, 20), Size = new Size(320, 22), Text = "正在备份开票数据，请稍候…", TextAlign = ContentAlignment.MiddleCenter };
-            this.progressBar1 = new ProgressBar { Location = new Point(20, 60), Size = new Size(320, 20), Style = ProgressBarStyle.Marquee };
-            this.panel1.Controls.AddRange(new Control[] { this.lbl_msg, this.progressBar1 });
-            this.AutoScaleMode = AutoScaleMode.None;
-            this.ClientSize = new Size(360, 150);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(this.pnl_top);
-            this.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "databack";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "数据备份";
+            this.lbl_title = new Label();
+            this.panel1 = new Panel();
+            this.lbl_msg = new Label();
+            this.progressBar1 = new ProgressBar();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.lbl_msg);
+            this.panel1.Controls.Add(this.progressBar1);
+            // 
+            // lbl_msg
+            // 
+            this.lbl_msg.Location = new Point(20, 20);
+            this.lbl_msg.Size = new Size(320, 22);
+            this.lbl_msg.Text = "正在备份开票数据，请稍候…";
+            this.lbl_msg.TextAlign = ContentAlignment.MiddleCenter;
+            // 
+            // progressBar1
+            // 
+            this.progressBar1.Location = new Point(20, 60);
+            this.progressBar1.Size = new Size(320, 20);
+            this.progressBar1.Style = ProgressBarStyle.Marquee;
+            // 
+            // databack
+            // 
+            MsgBox.InitFrame(this, "databack", "数据备份", new Size(360, 150), this.panel1, this.lbl_title, null, null);
             this.Shown += new EventHandler(this.databack_Shown);
+            this.ResumeLayout(false);
         }
 
-        private Panel pnl_top;
-        private Label lbl_title;
+        protected Label lbl_title;
         private Panel panel1;
-        private Label lbl_msg;
-        private ProgressBar progressBar1;
+        protected Label lbl_msg;
+        protected ProgressBar progressBar1;
     }
 }

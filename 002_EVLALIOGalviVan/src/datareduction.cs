@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Drawing;
 using System.IO;
 using System.Management;
 using System.Net;
@@ -12,9 +11,9 @@ using EVLALIO.GalviVan.FunctionDll;
 namespace EVLALIO.GalviVan
 {
     /// <summary>
-    /// 一键还原：取出所选备份（云端备份先下载），按插入的开票设备解压到开票软件目录
+    /// 一键还原：取出所选备份（云端备份先下载），按插入的开票设备解压到开票软件目录；窗口与数据备份相同
     /// </summary>
-    public class datareduction : Form
+    public class datareduction : databack
     {
         public string id { get; set; }
 
@@ -24,10 +23,14 @@ namespace EVLALIO.GalviVan
 
         public datareduction()
         {
-            InitializeComponent();
+            this.lbl_title.Text = "一键还原";
+            this.lbl_msg.Text = "正在还原，请稍候…";
+            this.Name = "datareduction";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "一键还原";
         }
 
-        private void datareduction_Shown(object sender, EventArgs e)
+        protected override void databack_Shown(object sender, EventArgs e)
         {
             this.Refresh();
             try
@@ -104,33 +107,5 @@ namespace EVLALIO.GalviVan
                 MessageBox.Show(msg);
             this.Close();
         }
-
-        private void InitializeComponent()
-        {
-            this.pnl_top = new Panel { BackColor = Color.FromArgb(38, 68, 247), Location = new Point(0, 0), Size = new Size(360, 40) };
-            this.lbl_title = new Label { AutoSize = true, Font = new Font("微软雅黑", 16F, FontStyle.Bold, GraphicsUnit.Pixel), ForeColor = Color.White, Location = new Point(22, 10), Text = "一键还原" };
-            this.pnl_top.Controls.Add(this.lbl_title);
-            this.panel1 = new Panel { BackColor = Color.White, BorderStyle = BorderStyle.FixedSingle, Location = new Point(0, 39), Size = new Size(360, 111) };
-            this.lbl_msg = new Label { Location = new Point(20, 20), Size = new Size(320, 22), Text = "正在还原，请稍候…", TextAlign = ContentAlignment.MiddleCenter };
-            this.progressBar1 = new ProgressBar { Location = new Point(20, 60), Size = new Size(320, 20), Style = ProgressBarStyle.Marquee };
-            this.panel1.Controls.AddRange(new Control[] { this.lbl_msg, this.progressBar1 });
-            this.AutoScaleMode = AutoScaleMode.None;
-            this.ClientSize = new Size(360, 150);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(this.pnl_top);
-            this.Font = new Font("微软雅黑", 12F, FontStyle.Regular, GraphicsUnit.Pixel);
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "datareduction";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "一键还原";
-            this.Shown += new EventHandler(this.datareduction_Shown);
-        }
-
-        private Panel pnl_top;
-        private Label lbl_title;
-        private Panel panel1;
-        private Label lbl_msg;
-        private ProgressBar progressBar1;
     }
 }

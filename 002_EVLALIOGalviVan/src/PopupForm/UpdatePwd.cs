@@ -73,22 +73,14 @@ namespace EVLALIO.GalviVan.PopupForm
             this.btn_cancel = MsgBox.CreateButton("取消", new EventHandler(this.btn_cancel_Click));
             this.SuspendLayout();
             // 
-            // lbl_title
-            // 
-            this.lbl_title.Text = "口令验证";
-            // 
             // panel1
             // 
-            this.panel1.BackColor = Color.White;
-            this.panel1.BorderStyle = BorderStyle.FixedSingle;
             this.panel1.Controls.Add(this.lbl_tip);
             this.panel1.Controls.Add(this.txt_pwd);
             this.panel1.Controls.Add(this.lbl_info);
             this.panel1.Controls.Add(this.lbl_msg);
             this.panel1.Controls.Add(this.btn_ok);
             this.panel1.Controls.Add(this.btn_cancel);
-            this.panel1.Location = new Point(0, 39);
-            this.panel1.Size = new Size(380, 201);
             // 
             // lbl_tip
             // 
@@ -129,17 +121,9 @@ namespace EVLALIO.GalviVan.PopupForm
             // 
             // UpdatePwd
             // 
+            MsgBox.InitFrame(this, "UpdatePwd", "口令验证", new Size(380, 240), this.panel1, this.lbl_title, this.btn_close, new EventHandler(this.btn_cancel_Click));
             this.AcceptButton = this.btn_ok;
-            this.BackColor = Color.White;
             this.CancelButton = this.btn_cancel;
-            this.ClientSize = new Size(380, 240);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(MsgBox.CreateTopBar(this.lbl_title, this.btn_close, 380, new EventHandler(this.btn_cancel_Click)));
-            this.FormBorderStyle = FormBorderStyle.None;
-            this.Name = "UpdatePwd";
-            this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "口令验证";
             this.ResumeLayout(false);
         }
 
