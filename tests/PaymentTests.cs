@@ -12,6 +12,21 @@ namespace Tests
     {
         const string Name1001 = "成都示例科技有限公司", Tax1001 = "915101006543210001";
 
+        /// <summary>
+        /// The payment's QR is shown and its page waits while the order is unpaid; once the stand-in
+        /// is told the order (Pay_order_no) is paid, the poll moves to the done page.
+        /// </summary>
+        static void PaidOnlyWhenTold(Main main, string qrImage, string tabs, string waiting, string done, string payQuery)
+        {
+            TabControl steps = Ui.Get<TabControl>(main, tabs);
+            Assert.NotNull(Ui.Get<PictureBox>(main, qrImage).Image);
+            Ui.Pump(3300);
+            Assert.Same(Ui.Get<TabPage>(main, waiting), steps.SelectedTab);
+            Portal.Get("/stub/pay?order=" + Ui.Get<string>(main, "Pay_order_no") + payQuery);
+            Ui.Pump(3300);
+            Assert.Same(Ui.Get<TabPage>(main, done), steps.SelectedTab);
+        }
+
         [Fact]
         public void AnApplicationTileWhoseSoftwareIsMissingDownloadsTheInstaller()
         {
@@ -48,13 +63,7 @@ namespace Tests
                 Assert.Equal("780.00", amount.Text);
 
                 Ui.Click(main, "btn_submitPayment_Click");
-                TabControl steps = Ui.Get<TabControl>(main, "tbc_onlinePayment");
-                Assert.NotNull(Ui.Get<PictureBox>(main, "pic_pay_img_code").Image);
-                Ui.Pump(3300);
-                Assert.Same(Ui.Get<TabPage>(main, "payment_step2"), steps.SelectedTab);
-                Portal.Get("/stub/pay?order=" + Ui.Get<string>(main, "Pay_order_no") + "&company=" + Uri.EscapeDataString(Name1001));
-                Ui.Pump(3300);
-                Assert.Same(Ui.Get<TabPage>(main, "payment_step3"), steps.SelectedTab);
+                PaidOnlyWhenTold(main, "pic_pay_img_code", "tbc_onlinePayment", "payment_step2", "payment_step3", "&company=" + Uri.EscapeDataString(Name1001));
             });
         }
 
@@ -70,13 +79,7 @@ namespace Tests
                     Assert.Equal("300", Ui.Get<Label>(main, "lbl_ApplyMember_Amount").Text);
 
                     Ui.Click(main, "btn_ApplyMember_payment_Click");
-                    TabControl steps = Ui.Get<TabControl>(main, "tbc_MemberApply");
-                    Assert.NotNull(Ui.Get<PictureBox>(main, "img_ApplyMember_erweima").Image);
-                    Ui.Pump(3300);
-                    Assert.Same(Ui.Get<TabPage>(main, "apply_steup2"), steps.SelectedTab);
-                    Portal.Get("/stub/pay?order=" + Ui.Get<string>(main, "Pay_order_no") + "&company=" + Uri.EscapeDataString("成都测试商贸有限公司"));
-                    Ui.Pump(3300);
-                    Assert.Same(Ui.Get<TabPage>(main, "apply_steup3"), steps.SelectedTab);
+                    PaidOnlyWhenTold(main, "img_ApplyMember_erweima", "tbc_MemberApply", "apply_steup2", "apply_steup3", "&company=" + Uri.EscapeDataString("成都测试商贸有限公司"));
                     Assert.StartsWith("您已成功付费，服务有效期为：" + DateTime.Now.AddYears(1).ToString("yyyy-MM-dd"), Ui.Get<Label>(main, "label50").Text);
                 });
             }
@@ -110,12 +113,7 @@ namespace Tests
                 Ui.Click(main, "pictureBox3_Click");
                 string order = Ui.Get<string>(main, "Pay_order_no");
                 Assert.Contains("成都新客户科技有限公司", Portal.Get("/api/payment/pinganyun/index.aspx?order_id=" + order));
-                Assert.NotNull(Ui.Get<PictureBox>(main, "pic_man_pay_img_code").Image);
-                Ui.Pump(3300);
-                Assert.Same(Ui.Get<TabPage>(main, "tabPage2"), steps.SelectedTab);
-                Portal.Get("/stub/pay?order=" + order);
-                Ui.Pump(3300);
-                Assert.Same(Ui.Get<TabPage>(main, "tabPage3"), steps.SelectedTab);
+                PaidOnlyWhenTold(main, "pic_man_pay_img_code", "tabControl1", "tabPage2", "tabPage3", "");
             });
         }
 
@@ -132,16 +130,9 @@ namespace Tests
                 Ui.Find<CheckBox>(Ui.Get<Panel>(main, "pnl_olduser_serviceItems"), "checkBox_401").Checked = true;
                 Assert.Equal("1960.00", Ui.Get<Label>(main, "lbl_OldUser_Amount").Text);
 
-                TabControl steps = Ui.Get<TabControl>(main, "tabControl1");
                 Ui.Click(main, "btn_OldUser_ZhiFu_Click");
-                string order = Ui.Get<string>(main, "Pay_order_no");
-                Assert.Contains("1960.00", Portal.Get("/api/payment/pinganyun/index.aspx?order_id=" + order));
-                Assert.NotNull(Ui.Get<PictureBox>(main, "img_olduser_erweima").Image);
-                Ui.Pump(3300);
-                Assert.Same(Ui.Get<TabPage>(main, "oldUser_OnlinePayment_setup2"), steps.SelectedTab);
-                Portal.Get("/stub/pay?order=" + order);
-                Ui.Pump(3300);
-                Assert.Same(Ui.Get<TabPage>(main, "oldUser_OnlinePayment_setup3"), steps.SelectedTab);
+                Assert.Contains("1960.00", Portal.Get("/api/payment/pinganyun/index.aspx?order_id=" + Ui.Get<string>(main, "Pay_order_no")));
+                PaidOnlyWhenTold(main, "img_olduser_erweima", "tabControl1", "oldUser_OnlinePayment_setup2", "oldUser_OnlinePayment_setup3", "");
             });
         }
 
