@@ -24,7 +24,6 @@ namespace Tests
             User user = Ui.Get<User>(main, "userInfo");
             user.Nsrmc = company;
             user.Nsrsbh = taxNo;
-            Ui.Get<Label>(main, "lbl_CompanyName_old").Text = company;
             return main;
         }
 
@@ -57,6 +56,8 @@ namespace Tests
                     Panel pager = Ui.Get<Panel>(main, "panel_new_page");
                     Assert.Equal(10, grid.Rows.Count);
                     Assert.Equal("共12记录", Ui.Find<Label>(pager, "new_page_count").Text);
+                    PictureBox readAll = Ui.Get<PictureBox>(main, "pic_read_news");
+                    Assert.True(Visible(readAll) && readAll.Parent.ClientRectangle.Contains(readAll.Bounds));
                     Ui.Call(main, "new_page_Click", Ui.Find<Button>(pager, "new_page_btn2"), EventArgs.Empty);
                     Assert.Equal(2, grid.Rows.Count);
                     Assert.Equal("112", grid.Rows[1].Cells[1].Value.ToString());
@@ -145,7 +146,8 @@ namespace Tests
                     Ui.Call(main, "page_enterprise_lastBtn_Click", Ui.Find<PictureBox>(Ui.Get<Panel>(main, "panel_enterprise_page"), "enterprise_lastBtn"), EventArgs.Empty);
                     Assert.Equal("社保个税代报", Ui.Find<Label>(list, "enterprise_aritlce_title306").Text);
 
-                    // The trial form is filled in and sent; the stand-in records it, and a second click is told so.
+                    // The trial form is filled in and sent; the stand-in records it under the company, and a second click is told so;
+                    // another company's device plugged in applies for itself.
                     dialogs.Answer = f =>
                     {
                         if (!(f is apply_trial)) return DialogResult.OK;
@@ -158,7 +160,10 @@ namespace Tests
                     Ui.Call(main, "servicecentre_apply_PictureBox_Click", apply, EventArgs.Empty);
                     Assert.True(WebService.GetWebService.is_apply_trial(306, 12, "成都新办餐饮有限公司"));
                     Ui.Call(main, "servicecentre_apply_PictureBox_Click", apply, EventArgs.Empty);
-                    Assert.Equal(new[] { "apply_trial:申请试用", "MsgBox:申请成功，我们的工作人员会尽快与您联系！", "MessageBoxForm:已申请试用！" }, dialogs.Shown);
+                    Ui.Get<User>(main, "userInfo").Nsrmc = "成都测试商贸有限公司";
+                    Ui.Call(main, "servicecentre_apply_PictureBox_Click", apply, EventArgs.Empty);
+                    Assert.True(WebService.GetWebService.is_apply_trial(306, 12, "成都测试商贸有限公司"));
+                    Assert.Equal(new[] { "apply_trial:申请试用", "MsgBox:申请成功，我们的工作人员会尽快与您联系！", "MessageBoxForm:已申请试用！", "apply_trial:申请试用", "MsgBox:申请成功，我们的工作人员会尽快与您联系！" }, dialogs.Shown);
                 }
             });
         }

@@ -128,6 +128,29 @@ namespace Tests
         }
 
         [Fact]
+        public void ACompanyTheCrmDoesNotKnowIsSentToPayForHelpAndHasNoContactsInTheEnterpriseCentre()
+        {
+            Ui.Run(() =>
+            {
+                try
+                {
+                    using (Main main = new Main())
+                    using (Dialogs dialogs = new Dialogs(main))
+                    {
+                        Device.Read(main, "成都未录入有限公司", "915101009999999999");
+                        Ui.Click(main, "pictureBox12_Click");
+                        Assert.Contains("您尚不是我们的付费用户", dialogs.Text);
+                        Assert.Equal("online_payment", Ui.Tab(main));
+                        Ui.Click(main, "btn_memberCenter_Click");
+                        Assert.Equal("member_center", Ui.Tab(main));
+                        Assert.Equal("", Ui.Get<TextBox>(main, "txt_Name").Text + Ui.Get<TextBox>(main, "txt_mobile").Text);
+                    }
+                }
+                finally { Device.Unplug(); }
+            });
+        }
+
+        [Fact]
         public void MemberCentreShowsTheCompanyAndUpdatesTheContactWithTheSmsCode()
         {
             WithDevice(Skp1001, (main, dialogs) =>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -54,8 +55,17 @@ namespace Tests
         {
             Ui.WithMain((main, dialogs) =>
             {
+                // Opened from the sidebar with the company's device read: the page's load, then the sidebar's tax number, fill the payer box.
+                // The device reader fills the sidebar through BeginInvoke; Mono loads a page on a tab change only with a handle.
+                IntPtr handle = main.Handle, tabs = Ui.Get<TabControl>(main, "MainTabControl").Handle;
+                try { Device.Read(main, Name1001, Tax1001); }
+                finally { Device.Unplug(); }
+                Ui.Pump(200);
+                TextBox payer = Ui.Get<TextBox>(main, "txt_Pay_CompanyName");
+                List<string> payers = new List<string>();
+                payer.TextChanged += (s, e) => payers.Add(payer.Text);
                 Ui.Click(main, "btn_onlinePayment_Click");
-                Ui.Get<TextBox>(main, "txt_Pay_CompanyName").Text = Tax1001;
+                Assert.Equal(new[] { Name1001, Tax1001 }, payers);
                 Label amount = Ui.Get<Label>(main, "lbl_Pay_Amount");
                 Assert.Equal(Name1001, Ui.Get<Label>(main, "lbl_Pay_CompanyName").Text);
                 Assert.Equal("1060.00", amount.Text);

@@ -1111,7 +1111,7 @@ namespace EVLALIO.GalviVan
 			// pic_read_news
 			// 
 			this.pic_read_news.Image = global::EVLALIO.GalviVan.Properties.Resources.btn_read;
-			this.pic_read_news.Location = new global::System.Drawing.Point(1029, 19);
+			this.pic_read_news.Location = new global::System.Drawing.Point(740, 6);
 			this.pic_read_news.Name = "pic_read_news";
 			this.pic_read_news.Size = new global::System.Drawing.Size(100, 29);
 			this.pic_read_news.TabIndex = 4;
@@ -1121,7 +1121,7 @@ namespace EVLALIO.GalviVan
 			// pic_new_goback_home
 			// 
 			this.pic_new_goback_home.Image = global::EVLALIO.GalviVan.Properties.Resources.btn_back;
-			this.pic_new_goback_home.Location = new global::System.Drawing.Point(1029, 19);
+			this.pic_new_goback_home.Location = new global::System.Drawing.Point(845, 6);
 			this.pic_new_goback_home.Name = "pic_new_goback_home";
 			this.pic_new_goback_home.Size = new global::System.Drawing.Size(100, 29);
 			this.pic_new_goback_home.TabIndex = 2;
@@ -1131,7 +1131,7 @@ namespace EVLALIO.GalviVan
 			// pic_go_newlist
 			// 
 			this.pic_go_newlist.Image = global::EVLALIO.GalviVan.Properties.Resources.btn_back;
-			this.pic_go_newlist.Location = new global::System.Drawing.Point(1029, 19);
+			this.pic_go_newlist.Location = new global::System.Drawing.Point(845, 6);
 			this.pic_go_newlist.Name = "pic_go_newlist";
 			this.pic_go_newlist.Size = new global::System.Drawing.Size(100, 29);
 			this.pic_go_newlist.TabIndex = 1;

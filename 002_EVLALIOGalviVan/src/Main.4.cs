@@ -321,13 +321,13 @@ namespace EVLALIO.GalviVan {
                 return;
             }
 
-            if (myWebService.is_apply_trial(servicecentre_article_id, 12, this.lbl_CompanyName_old.Text))
+            if (myWebService.is_apply_trial(servicecentre_article_id, 12, this.userInfo.Nsrmc))
             {
                 MessageBox.Show("已申请试用！");
                 return;
             }
 
-            apply_trial f = new apply_trial("servicecentre", servicecentre_article_id, this.lbl_CompanyName_old.Text, this.userInfo.Nsrsbh,"","");
+            apply_trial f = new apply_trial("servicecentre", servicecentre_article_id, this.userInfo.Nsrmc, this.userInfo.Nsrsbh,"","");
             f.StartPosition = FormStartPosition.CenterParent;
             f.ShowDialog();
         }

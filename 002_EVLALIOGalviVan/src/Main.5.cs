@@ -412,12 +412,12 @@ namespace EVLALIO.GalviVan
                 MessageBox.Show("系统异常，请稍后再试！");
                 return;
             }
-            if (myWebService.is_apply_trial(Utils.StrToInt(lbl_apply_product_id.Text, 0), 13, lbl_CompanyName_old.Text))
+            if (myWebService.is_apply_trial(Utils.StrToInt(lbl_apply_product_id.Text, 0), 13, userInfo.Nsrmc))
             {
                 MessageBox.Show("已申请试用！");
                 return;
             }
-            apply_trial frm = new apply_trial("product_center", Utils.StrToInt(lbl_apply_product_id.Text, 0), lbl_CompanyName_old.Text, userInfo.Nsrsbh, "", "");
+            apply_trial frm = new apply_trial("product_center", Utils.StrToInt(lbl_apply_product_id.Text, 0), userInfo.Nsrmc, userInfo.Nsrsbh, "", "");
             frm.StartPosition = FormStartPosition.CenterParent;
             frm.ShowDialog();
         }

@@ -168,9 +168,9 @@ namespace EVLALIO.GalviVan
         private void pictureBox12_Click(object sender, EventArgs e)
         {
             // A known tax number with no contracts of either kind marks a non-paying user, who
-            // goes to payment with the platform-service flag set. Both tables must be non-null
-            // here.
-            if (!string.IsNullOrEmpty(this.userInfo.Nsrsbh) && this.userInfo.dtKpContract.Rows.Count == 0 && this.userInfo.dtSkwContract.Rows.Count == 0)
+            // goes to payment with the platform-service flag set. A missing table counts as no
+            // rows, as for a tax number the CRM does not know.
+            if (!string.IsNullOrEmpty(this.userInfo.Nsrsbh) && (this.userInfo.dtKpContract == null || this.userInfo.dtKpContract.Rows.Count == 0) && (this.userInfo.dtSkwContract == null || this.userInfo.dtSkwContract.Rows.Count == 0))
             {
                 MsgBox msgBox = new MsgBox();
                 msgBox.MsgType = 2;
@@ -833,13 +833,13 @@ namespace EVLALIO.GalviVan
             {
                 int num1 = (int)MessageBox.Show("系统异常，请稍后再试！");
             }
-            else if (this.myWebService.is_apply_trial(Utils.StrToInt(((Control)this.lbl_pply_enterprise_finance_id).Text, 0), 15, ((Control)this.lbl_CompanyName_old).Text))
+            else if (this.myWebService.is_apply_trial(Utils.StrToInt(((Control)this.lbl_pply_enterprise_finance_id).Text, 0), 15, this.userInfo.Nsrmc))
             {
                 int num2 = (int)MessageBox.Show("已申请试用！");
             }
             else
             {
-                new apply_trial("enterprise_finance", Utils.StrToInt(((Control)this.lbl_pply_enterprise_finance_id).Text, 0), ((Control)this.lbl_CompanyName_old).Text, this.userInfo.Nsrsbh, "", "")
+                new apply_trial("enterprise_finance", Utils.StrToInt(((Control)this.lbl_pply_enterprise_finance_id).Text, 0), this.userInfo.Nsrmc, this.userInfo.Nsrsbh, "", "")
                 {
                     StartPosition = FormStartPosition.CenterParent
                 }.ShowDialog();

@@ -142,13 +142,13 @@ namespace EVLALIO.GalviVan
                 return;
             }
 
-            if (myWebService.is_apply_trial(servicecentre_article_id, 12, lbl_CompanyName_old.Text))
+            if (myWebService.is_apply_trial(servicecentre_article_id, 12, userInfo.Nsrmc))
             {
                 MessageBox.Show("已申请试用！");
                 return;
             }
 
-            apply_trial apply = new apply_trial("servicecentre", servicecentre_article_id, lbl_CompanyName_old.Text, userInfo.Nsrsbh,"", "");
+            apply_trial apply = new apply_trial("servicecentre", servicecentre_article_id, userInfo.Nsrmc, userInfo.Nsrsbh,"", "");
             apply.StartPosition = FormStartPosition.CenterParent;
             apply.ShowDialog();
         }
@@ -785,6 +785,11 @@ namespace EVLALIO.GalviVan
 
         private void loadContactsInfo()
         {
+            if (userInfo.dtCompanyInfo == null)
+            {
+                txt_Name.Text = txt_mobile.Text = txt_qq.Text = "";
+                return;
+            }
             txt_Name.Text = userInfo.dtCompanyInfo.Rows[0]["lxrName"].ToString();
             txt_mobile.Text = userInfo.dtCompanyInfo.Rows[0]["lxrMobile"].ToString();
             txt_qq.Text = userInfo.dtCompanyInfo.Rows[0]["txQQ975"].ToString();

@@ -266,14 +266,14 @@ namespace EVLALIO.GalviVan
             else if (this.MainTabControl.SelectedTab == this.online_payment)//在线缴费
             {
                 tbc_onlinePayment.SelectedTab = payment_step1;
-                String text_old = lbl_CompanyName_old.Text;
+                String text_old = userInfo.Nsrmc;
                 lbl_Pay_CompanyName.Text = text_old;
-                txt_Pay_CompanyName.Text = lbl_CompanyName_old.Text;
-                lbl_Pay_TaxNumber.Text = lbl_TaxNumber.Text;
+                txt_Pay_CompanyName.Text = userInfo.Nsrmc;
+                lbl_Pay_TaxNumber.Text = userInfo.Nsrsbh;
                 lbl_Pay_CompanyName.Text = text_old;
 
                 //得到缴费金额
-                DataTable table = myWebService.GetUserInfoByTaxNo(lbl_CompanyName_old.Text).Tables[1];
+                DataTable table = myWebService.GetUserInfoByTaxNo(userInfo.Nsrmc).Tables[1];
 
                 if (table != null)
                 {
