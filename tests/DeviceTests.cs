@@ -117,13 +117,54 @@ namespace Tests
                 Assert.Same(Ui.Get<TabPage>(main, "online_payment"), Ui.Get<TabControl>(main, "MainTabControl").SelectedTab);
                 Assert.Equal("", File.ReadAllText(log));
 
-                Device.Unplug();
-                Ui.Until(() => Ui.Get<Label>(main, "lbl_compayTaxNo").Text == "---");
-                Device.Plug(Skp1001.Split('\n'));
-                Identified(main, "成都示例科技有限公司");
+                Replug(main, Skp1001, "成都示例科技有限公司");
                 Ui.Click(main, "pictureBox12_Click");
                 Ui.Until(() => File.ReadAllText(log).Contains("StartBW8Client"));
                 Assert.Contains("StartBW8Client", File.ReadAllText(log));
+            });
+        }
+
+        /// <summary>Pulls the device out, waits for the sidebar to clear, then plugs the other company's in.</summary>
+        static void Replug(Main main, string device, string name)
+        {
+            Device.Unplug();
+            Ui.Until(() => Ui.Get<Label>(main, "lbl_compayTaxNo").Text == "---");
+            Device.Plug(device.Split('\n'));
+            Identified(main, name);
+        }
+
+        /// <summary>The payment page's items (their checkboxes' names) and total.</summary>
+        static string PaymentItems(Main main)
+        {
+            Panel items = Ui.Get<Panel>(main, "pnl_productList");
+            return string.Join(",", items.Controls.OfType<CheckBox>().Select(c => c.Name)) + " " + Ui.Get<Label>(main, "lbl_Pay_Amount").Text;
+        }
+
+        [Fact]
+        public void HelpsPlatformFeeIsLeftBehindWhenTheNextCompanyPaysOrIsSentToRenew()
+        {
+            const string NoContracts = "kind=jsp\nnsrsbh=915101006543210003";
+            WithDevice(NoContracts, (main, dialogs) =>
+            {
+                IntPtr tabs = Ui.Get<TabControl>(main, "MainTabControl").Handle; // Mono loads a page on a tab change only with a handle
+                Identified(main, "成都新办餐饮有限公司");
+                Ui.Click(main, "pictureBox12_Click");
+                Assert.StartsWith("checkBox_PlatformService ", PaymentItems(main));
+
+                Replug(main, Skp1001, "成都示例科技有限公司");
+                Ui.Click(main, "btn_onlinePayment_Click");
+                Assert.Equal("成都示例科技有限公司", Ui.Get<Label>(main, "lbl_Pay_CompanyName").Text);
+                Assert.Equal("checkBox_KaiPiao,checkBox_398,checkBox_399 1060.00", PaymentItems(main));
+
+                // Help sets the flag again, then the company with an expired contract asks for help.
+                Replug(main, NoContracts, "成都新办餐饮有限公司");
+                Ui.Click(main, "pictureBox12_Click");
+                Replug(main, "kind=jsp\nnsrsbh=915101006543210004", "成都过期商务有限公司");
+                dialogs.Shown.Clear();
+                Ui.Click(main, "pictureBox12_Click");
+                Assert.Contains("您有尚未续费的合同", dialogs.Text);
+                Assert.Equal("成都过期商务有限公司", Ui.Get<Label>(main, "lbl_Pay_CompanyName").Text);
+                Assert.Equal("checkBox_KaiPiao,checkBox_400 680.00", PaymentItems(main));
             });
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using EVLALIO.GalviVan;
@@ -18,10 +19,14 @@ namespace Tests
     /// </summary>
     public static class Ui
     {
-        static Ui()
+        /// <summary>
+        /// Runs as the test assembly loads, before the first request of whichever test class the runner takes first:
+        /// the runner's own config is in force, not the program's connection limit; and the banner loader
+        /// (Main.7.cs) leaves its image responses open, so many forms need many.
+        /// </summary>
+        [ModuleInitializer]
+        internal static void RaiseConnectionLimit()
         {
-            // The runner's own config is in force, not the program's connection limit; and the
-            // banner loader (Main.7.cs) leaves its image responses open, so many forms need many.
             ServicePointManager.DefaultConnectionLimit = 1000;
         }
 
@@ -237,4 +242,11 @@ namespace Tests
             timer.Dispose();
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    /// <summary>The compiler's mark of a module initializer, which net48 lacks.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
 }

@@ -167,6 +167,7 @@ namespace EVLALIO.GalviVan
 
         private void pictureBox12_Click(object sender, EventArgs e)
         {
+            this.isPayPlatformService = false;
             // A known tax number with no contracts of either kind marks a non-paying user, who
             // goes to payment with the platform-service flag set. A missing table counts as no
             // rows, as for a tax number the CRM does not know.

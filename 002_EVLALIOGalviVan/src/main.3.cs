@@ -790,16 +790,16 @@ namespace EVLALIO.GalviVan
 
         private void btn_onlinePayment_Click(object sender, EventArgs e)
         {
+            // Cleared so the total comes from the ticked items again. A set flag makes
+            // calculationTotalAmount use only the platform fee.
+            isPayPlatformService = false;
+
             MainTabControl.SelectedTab = online_payment;
            
             // Copies the tax number label, not the company name label, into the payment name box.
             txt_Pay_CompanyName.Text = lbl_compayTaxNo.Text;
 
             tbc_onlinePayment.SelectedTab = payment_step1;
-
-            // Cleared so the total comes from the ticked items again. A set flag makes
-            // calculationTotalAmount use only the platform fee.
-            isPayPlatformService = false;
                        
         }
 
