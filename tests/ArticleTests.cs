@@ -145,6 +145,14 @@ namespace Tests
                     Assert.Equal(5, list.Controls.Count);
                     Ui.Call(main, "page_enterprise_lastBtn_Click", Ui.Find<PictureBox>(Ui.Get<Panel>(main, "panel_enterprise_page"), "enterprise_lastBtn"), EventArgs.Empty);
                     Assert.Equal("社保个税代报", Ui.Find<Label>(list, "enterprise_aritlce_title306").Text);
+                    // Back to the list, and back to the categories, twice each: the rows are shown once.
+                    int rows = list.Controls.Count, tiles = categories.Controls.Count;
+                    Ui.Click(main, "pic_enterprise_back_Click");
+                    Ui.Click(main, "pic_enterprise_back_Click");
+                    Assert.Equal(rows, list.Controls.Count);
+                    Ui.Click(main, "pictureBox6_Click");
+                    Ui.Click(main, "pictureBox6_Click");
+                    Assert.Equal(tiles, categories.Controls.Count);
 
                     // The trial form is filled in and sent; the stand-in records it under the company, and a second click is told so;
                     // another company's device plugged in applies for itself.

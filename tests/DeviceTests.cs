@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using EVLALIO.GalviVan;
 using EVLALIO.GalviVan.FunctionDll;
@@ -68,11 +69,21 @@ namespace Tests
         [Fact]
         public void JspIdentifiesTheCompanyByItsCrmName()
         {
-            WithDevice("kind=jsp\nnsrsbh=915101006543210002\nkpno=1\nareacode=5101", (main, dialogs) =>
+            // The disk answers no tax number at first (not ready yet); the reader's thread leaves the labels to the UI thread.
+            WithDevice("kind=jsp\nkpno=1\nareacode=5101", (main, dialogs) =>
             {
+                List<string> offUiThread = new List<string>();
+                Thread ui = Thread.CurrentThread;
+                foreach (Label label in new[] { Ui.Get<Label>(main, "lbl_compayName"), Ui.Get<Label>(main, "lbl_ServiceCompany") })
+                    label.TextChanged += (s, e) => { if (Thread.CurrentThread != ui) offUiThread.Add(label.Name); };
+                Ui.Get<Label>(main, "lbl_ServiceCompany").Text = "";
+                Ui.Pump(2500);
+                Device.Plug("kind=jsp", "nsrsbh=915101006543210002", "kpno=1", "areacode=5101");
                 Identified(main, "成都测试商贸有限公司");
                 Assert.Equal("915101006543210002", Ui.Get<Label>(main, "lbl_compayTaxNo").Text);
                 Assert.False(User(main).IsMember);
+                Assert.Equal("成都示例财税服务有限公司", Ui.Get<Label>(main, "lbl_ServiceCompany").Text);
+                Assert.Empty(offUiThread);
             });
         }
 

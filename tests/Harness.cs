@@ -21,8 +21,7 @@ namespace Tests
     {
         /// <summary>
         /// Runs as the test assembly loads, before the first request of whichever test class the runner takes first:
-        /// the runner's own config is in force, not the program's connection limit; and the banner loader
-        /// (Main.7.cs) leaves its image responses open, so many forms need many.
+        /// the runner's own config is in force, not the program's connection limit, and the tests open many forms.
         /// </summary>
         [ModuleInitializer]
         internal static void RaiseConnectionLimit()

@@ -86,6 +86,7 @@ namespace Tests
         public void UnreadMessageAndUnregisteredCompanyPopups()
         {
             string shown = null;
+            bool polling = false;
             Action<string, string> popup = (name, taxNo) => Ui.Run(() =>
             {
                 try
@@ -94,7 +95,10 @@ namespace Tests
                     using (Dialogs dialogs = new Dialogs(main))
                     {
                         Device.Read(main, name, taxNo);
-                        Ui.Call(main, "Timer_unread_Tick", new Timer(), EventArgs.Empty);
+                        // The program's polling timer: stopped while its popup is open.
+                        Timer timer = new Timer { Interval = 3000, Enabled = true };
+                        dialogs.Answer = f => { polling |= timer.Enabled; return DialogResult.Cancel; };
+                        Ui.Call(main, "Timer_unread_Tick", timer, EventArgs.Empty);
                         shown = dialogs.Text;
                     }
                 }
@@ -104,6 +108,7 @@ namespace Tests
             WebService.GetWebService.GetUnReadMessage("成都过期商务有限公司", out before);
             popup("成都过期商务有限公司", "915101006543210004");
             Assert.Contains("InfoDetails:", shown);
+            Assert.False(polling);
             int after;
             WebService.GetWebService.GetUnReadMessage("成都过期商务有限公司", out after);
             Assert.Equal(before - 1, after);

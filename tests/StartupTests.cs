@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Net;
 using System.Windows.Forms;
 using EVLALIO.GalviVan;
@@ -38,13 +39,21 @@ namespace Tests
         [Fact]
         public void WithTheServerTheStartShowsTheVersionAndLoadsTheHomePage()
         {
-            Ui.WithMain((main, dialogs) =>
+            // A shortcut on the all-users desktop that this user may not delete (a folder in its place denies it alike).
+            string shared = Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory) + "\\百望云.lnk";
+            Directory.CreateDirectory(shared);
+            try
             {
-                Ui.Pump(300);
-                Assert.Equal("2.0.6", Ui.Get<Label>(main, "lba_ver").Text);
-                Assert.True(Ui.Get<PictureBox>(main, "btn_home").Enabled);
-                Assert.DoesNotContain("链接服务器失败", dialogs.Text);
-            });
+                Ui.WithMain((main, dialogs) =>
+                {
+                    Ui.Pump(300);
+                    Assert.Equal("2.0.6", Ui.Get<Label>(main, "lba_ver").Text);
+                    Assert.True(Ui.Get<PictureBox>(main, "btn_home").Enabled);
+                    Assert.DoesNotContain("链接服务器失败", dialogs.Text);
+                    Assert.Equal("成都示例财税服务有限公司", Ui.Get<Label>(main, "lbl_ServiceCompany").Text); // loaded after the shortcuts
+                });
+            }
+            finally { Directory.Delete(shared); }
         }
     }
 }

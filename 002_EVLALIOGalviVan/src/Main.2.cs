@@ -20,6 +20,7 @@ namespace EVLALIO.GalviVan
         /// </summary>
         private void loadServiceCompanyInfo()
         {
+            if (InvokeRequired) { BeginInvoke(new Action(loadServiceCompanyInfo)); return; } // the device reader calls it from its thread
             string serviceCompanyInfo = myWebService.GetServiceCompanyInfo();
             lbl_ServiceCompany.Text = JsonHelper.GetString(serviceCompanyInfo, "ServiceCompany");
             lbl_ServiceUrl.Text = "网址：" + JsonHelper.GetString(serviceCompanyInfo, "ServiceUrl");
@@ -102,6 +103,8 @@ namespace EVLALIO.GalviVan
                         list.Add(device["Name"].ToString());
                     }
                 }
+                collection.Dispose();
+                searcher.Dispose();
                 var IsHaveSkp = list.IndexOf("NISEC TCG-01 USB Device");
                 var IsHaveJsp = list.IndexOf("AISINO JSP shuikong USB Device");
                 var IsHaveUkey = list.IndexOf("ChinaTax SWUKey USB Device");
@@ -148,6 +151,8 @@ namespace EVLALIO.GalviVan
                     list.Add(device["Name"].ToString());
                 }
             }
+            collection.Dispose();
+            searcher.Dispose();
             var IsHaveSkp = list.IndexOf("NISEC TCG-01 USB Device");
             if (!IsHaveSkp.Equals(-1))
             {
@@ -262,9 +267,10 @@ namespace EVLALIO.GalviVan
 
                 List<string> infoJson = new ReadJsp().GetJspInfo(jsoPath);
                 // The reader returns the tax number, name and id in that order; an empty list or
-                // an empty first entry means nothing was read, and ThreadIsRunning stays set.
+                // an empty first entry means nothing was read, and the next poll reads again.
                 if (infoJson.Count.Equals(0) || infoJson[0] == "")
                 {
+                    userInfo.ThreadIsRunning = false;
                     return;
                 }
                 userInfo.Nsrsbh = infoJson[0];
@@ -329,6 +335,7 @@ namespace EVLALIO.GalviVan
                 {
                     // Cancelling leaves ThreadIsRunning true, so this device is not read again
                     // until something clears the flag.
+                    form.Dispose();
                     return;
                 }
                 form.Dispose();
@@ -414,9 +421,10 @@ namespace EVLALIO.GalviVan
             userInfo.UserId = Utils.ObjToInt(dtUserInfo.Rows[0]["id"], 0);//用户ID
             if (userInfo.DiskType == 2)
             {//是金税盘2.0，以crm为准
-                // This runs on the polling thread and writes the label directly, unlike the
-                // BeginInvoke updates above.
-                lbl_compayName.Text = dtUserInfo.Rows[0]["khName"].ToString();
+                // This runs on the polling thread, so the label is set through BeginInvoke like the
+                // updates above.
+                if (IsHandleCreated)
+                    BeginInvoke(new Action(() => { lbl_compayName.Text = dtUserInfo.Rows[0]["khName"].ToString(); }));
                 userInfo.Nsrmc = dtUserInfo.Rows[0]["khName"].ToString();
             }
             DataTable dtKpContract = ds.Tables[1];//开票合同信息
@@ -455,7 +463,7 @@ namespace EVLALIO.GalviVan
                 if (dtkeFuFile.Select("title='" + userInfo.ZhuanShuKeFu.Replace("'", "''") + "'").Length == 0)
                 {
                     //设置默认客服
-                    dtkeFuFile.Select("title='王丽华'");
+                    foreach (DataRow kefu in dtkeFuFile.Select("title='王丽华'")) userInfo.ZhuanShuKeFu = kefu["title"].ToString();
                     loadServiceCompanyInfo();
                     return;
                 }

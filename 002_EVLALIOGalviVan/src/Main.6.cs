@@ -262,8 +262,7 @@ namespace EVLALIO.GalviVan
             }
             this.lba_ver.Text = "2.0.6";
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
-            // Runs in this order on every start. DeleteKpLnk has no try block, so an exception
-            // there stops the loaders after it.
+            // Runs in this order on every start.
             this.loadBanner();
             this.IsUpdata();
             this.DeleteKpLnk();
@@ -675,10 +674,10 @@ namespace EVLALIO.GalviVan
                 infoDetails.ReadCompanyName = this.userInfo.Nsrmc;
                 // The action button is shown only for contract tips.
                 infoDetails.IsShowBtn = str == "1";
-                infoDetails.ShowDialog((IWin32Window)this);
-
+                // Stopped before the modal dialog, as above, so it cannot fire again while the dialog is open.
                 ((System.Windows.Forms.Timer)sender).Enabled = false;
                 ((Component)sender).Dispose();
+                infoDetails.ShowDialog((IWin32Window)this);
             }
         }
 
@@ -732,48 +731,54 @@ namespace EVLALIO.GalviVan
             fileInfo5.Delete();
             fileInfo6.Delete();
             fileInfo7.Delete();
-            // The all-users desktop and Start menu need write access. A failure here throws out of
-            // Main_Load, since nothing in this method catches it.
-            string folderPath2 = Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory);
-            FileInfo fileInfo8 = new FileInfo(folderPath2 + "\\增值税发票税控开票软件(税控盘版).lnk");
-            FileInfo fileInfo9 = new FileInfo(folderPath2 + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
-            FileInfo fileInfo10 = new FileInfo(folderPath2 + "\\增值税发票开票软件（税务UKey版）.lnk");
-            FileInfo fileInfo11 = new FileInfo(folderPath2 + "\\开票软件.lnk");
-            FileInfo fileInfo12 = new FileInfo(folderPath2 + "\\百望云.lnk");
-            FileInfo fileInfo13 = new FileInfo(folderPath2 + "\\百望发票.lnk");
-            fileInfo8.Delete();
-            fileInfo9.Delete();
-            fileInfo10.Delete();
-            fileInfo11.Delete();
-            fileInfo12.Delete();
-            fileInfo13.Delete();
-            string folderPath3 = Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms);
-            FileInfo fileInfo14 = new FileInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版).lnk");
-            FileInfo fileInfo15 = new FileInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
-            FileInfo fileInfo16 = new FileInfo(folderPath3 + "\\增值税发票开票软件（税务UKey版）.lnk");
-            FileInfo fileInfo17 = new FileInfo(folderPath3 + "\\开票软件.lnk");
-            fileInfo14.Delete();
-            fileInfo15.Delete();
-            fileInfo16.Delete();
-            fileInfo17.Delete();
-            DirectoryInfo directoryInfo1 = new DirectoryInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版)");
-            DirectoryInfo directoryInfo2 = new DirectoryInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版)V2.0");
-            DirectoryInfo directoryInfo3 = new DirectoryInfo(folderPath3 + "\\航天金穗");
-            DirectoryInfo directoryInfo4 = new DirectoryInfo(folderPath3 + "\\开票软件");
-            DirectoryInfo directoryInfo5 = new DirectoryInfo(folderPath3 + "\\百望云");
-            DirectoryInfo directoryInfo6 = new DirectoryInfo(folderPath3 + "\\百望发票");
-            if (directoryInfo1.Exists)
-                Directory.Delete(folderPath3 + "\\增值税发票税控开票软件(税控盘版)", true);
-            if (directoryInfo2.Exists)
-                Directory.Delete(folderPath3 + "\\增值税发票税控开票软件(税控盘版)V2.0", true);
-            if (directoryInfo3.Exists)
-                Directory.Delete(folderPath3 + "\\航天金穗", true);
-            if (directoryInfo4.Exists)
-                Directory.Delete(folderPath3 + "\\开票软件", true);
-            if (directoryInfo5.Exists)
-                Directory.Delete(folderPath3 + "\\百望云", true);
-            if (directoryInfo6.Exists)
-                Directory.Delete(folderPath3 + "\\百望发票", true);
+            // The all-users desktop and Start menu need write access; without it they are left as
+            // they are, and the start goes on.
+            try
+            {
+                string folderPath2 = Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory);
+                FileInfo fileInfo8 = new FileInfo(folderPath2 + "\\增值税发票税控开票软件(税控盘版).lnk");
+                FileInfo fileInfo9 = new FileInfo(folderPath2 + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
+                FileInfo fileInfo10 = new FileInfo(folderPath2 + "\\增值税发票开票软件（税务UKey版）.lnk");
+                FileInfo fileInfo11 = new FileInfo(folderPath2 + "\\开票软件.lnk");
+                FileInfo fileInfo12 = new FileInfo(folderPath2 + "\\百望云.lnk");
+                FileInfo fileInfo13 = new FileInfo(folderPath2 + "\\百望发票.lnk");
+                fileInfo8.Delete();
+                fileInfo9.Delete();
+                fileInfo10.Delete();
+                fileInfo11.Delete();
+                fileInfo12.Delete();
+                fileInfo13.Delete();
+                string folderPath3 = Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms);
+                FileInfo fileInfo14 = new FileInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版).lnk");
+                FileInfo fileInfo15 = new FileInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
+                FileInfo fileInfo16 = new FileInfo(folderPath3 + "\\增值税发票开票软件（税务UKey版）.lnk");
+                FileInfo fileInfo17 = new FileInfo(folderPath3 + "\\开票软件.lnk");
+                fileInfo14.Delete();
+                fileInfo15.Delete();
+                fileInfo16.Delete();
+                fileInfo17.Delete();
+                DirectoryInfo directoryInfo1 = new DirectoryInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版)");
+                DirectoryInfo directoryInfo2 = new DirectoryInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版)V2.0");
+                DirectoryInfo directoryInfo3 = new DirectoryInfo(folderPath3 + "\\航天金穗");
+                DirectoryInfo directoryInfo4 = new DirectoryInfo(folderPath3 + "\\开票软件");
+                DirectoryInfo directoryInfo5 = new DirectoryInfo(folderPath3 + "\\百望云");
+                DirectoryInfo directoryInfo6 = new DirectoryInfo(folderPath3 + "\\百望发票");
+                if (directoryInfo1.Exists)
+                    Directory.Delete(folderPath3 + "\\增值税发票税控开票软件(税控盘版)", true);
+                if (directoryInfo2.Exists)
+                    Directory.Delete(folderPath3 + "\\增值税发票税控开票软件(税控盘版)V2.0", true);
+                if (directoryInfo3.Exists)
+                    Directory.Delete(folderPath3 + "\\航天金穗", true);
+                if (directoryInfo4.Exists)
+                    Directory.Delete(folderPath3 + "\\开票软件", true);
+                if (directoryInfo5.Exists)
+                    Directory.Delete(folderPath3 + "\\百望云", true);
+                if (directoryInfo6.Exists)
+                    Directory.Delete(folderPath3 + "\\百望发票", true);
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
             // Runs after the folders above are deleted, so its targets are often already gone. Its
             // errors are shown in a message box and not thrown.
             this.DeleteKpLnkStartMenu();
@@ -783,10 +788,10 @@ namespace EVLALIO.GalviVan
         {
             try
             {
-                // Removes the shortcut from both the user and common desktops, then recreates it
-                // only on the user desktop. Any failure is swallowed.
+                // Removes the shortcut from both the user and common desktops (the common one only
+                // with write access), then recreates it only on the user desktop. Any other failure is swallowed.
                 File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + "\\易捷通云平台.lnk");
-                File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory) + "\\易捷通云平台.lnk");
+                try { File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory) + "\\易捷通云平台.lnk"); } catch (UnauthorizedAccessException) { }
                 IWshRuntimeLibrary.WshShell wshShell = new IWshRuntimeLibrary.WshShell();
                 string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 IWshRuntimeLibrary.IWshShortcut shortcut = (IWshRuntimeLibrary.IWshShortcut)wshShell.CreateShortcut(folderPath + "\\易捷通云平台.lnk");

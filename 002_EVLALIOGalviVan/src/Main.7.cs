@@ -76,6 +76,8 @@ namespace EVLALIO.GalviVan
         private void pic_enterprise_back_Click(object sender, EventArgs e)
         {
             MainTabControl.SelectedTab = newpage;
+            while (panel_enterprise.Controls.Count > 0)
+                panel_enterprise.Controls[0].Dispose(); // the rows shown before
             int totalcount = 0;
             DataTable dt = myWebService.get_article_list("servicecentre", servicecentre_category, servicecentre_pagesize, servicecentre_pageindex, "", "sort_id asc,add_time desc", out totalcount);
 
@@ -156,6 +158,8 @@ namespace EVLALIO.GalviVan
         private void pictureBox6_Click(object sender, EventArgs e)
         {
             MainTabControl.SelectedTab = service;
+            for (int i = panel_servicecentre.Controls.Count - 1; i >= 0; i--)
+                if (panel_servicecentre.Controls[i] != panel19) panel_servicecentre.Controls[i].Dispose(); // the categories shown before; the title bar stays
             DataTable dt = myWebService.get_category_list("servicecentre", 0);
 
 
@@ -314,7 +318,11 @@ namespace EVLALIO.GalviVan
             dgvnewlist.Visible = true;
             pic_read_news.Visible = true;
 
+            Control[] oldRows = new Control[dgvnewlist.Controls.Count];
+            dgvnewlist.Controls.CopyTo(oldRows, 0);
             dgvnewlist.Controls.Clear();
+            foreach (Control row in oldRows)
+                if (row.Parent == null) row.Dispose(); // the rows that Clear took out; the grid keeps its own parts
 
             DataTable dt = myWebService.ReadArticleList("News", 0, news_pagesize, news_pageindex, "", userInfo.Nsrmc, "isread asc,sort_id asc,add_time desc", out news_totalcount);
 
@@ -542,8 +550,9 @@ namespace EVLALIO.GalviVan
                 WebResponse response = null;
                 request = WebRequest.Create("http://www.portal.example" + rows[i]["file_path"].ToString());
                 request.Method = "GET";
-                response = request.GetResponse();
-                imageList.Add(Image.FromStream(response.GetResponseStream()));
+                using (response = request.GetResponse())
+                using (Image image = Image.FromStream(response.GetResponseStream()))
+                    imageList.Add(new Bitmap(image)); // a copy, so the response can be closed
                 rb.BringToFront();
                 if (i == 0)
                 {

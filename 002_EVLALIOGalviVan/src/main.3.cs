@@ -155,7 +155,7 @@ namespace EVLALIO.GalviVan
                                     isdisk = false;
                                     isshownot = false; // 在同一次登陆软件后，只弹出次提示。
                                     MsgBox mbbx = new MsgBox() { msgStr = "您尚未安装驱动程序，请使用一键求助联系服务单位或电话。\r\n客服电话：000-00000000", ljxfBtnVisibleState = false, Owner = this };
-    mbbx.ShowDialog();
+                                    this.Invoke(new Action(() => mbbx.ShowDialog())); // shown on the UI thread, which owns this form
                                 }
                             }
                             else if (returnmsg.IndexOf("次重试机会") > -1)
@@ -173,7 +173,7 @@ namespace EVLALIO.GalviVan
                                     isdisk = false;
                                     isshownot = false; 
                                     MsgBox mbbx = new MsgBox() { msgStr = "软件异常，请反馈服务单位。\r\n客服电话：000-00000000", ljxfBtnVisibleState = false, Owner = this };
-    mbbx.ShowDialog();
+                                    this.Invoke(new Action(() => mbbx.ShowDialog())); // shown on the UI thread, which owns this form
                                 }
                             }
                         }
@@ -184,7 +184,7 @@ namespace EVLALIO.GalviVan
                                 isshownot = false; // 在同一次登陆软件后，只弹出次提示。
                                 isdisk = false;
                                 MsgBox mbbx = new MsgBox() { msgStr = "软件异常，请反馈服务单位。\r\n客服电话：000-00000000", ljxfBtnVisibleState = false, Owner = this };
-    mbbx.ShowDialog();
+                                this.Invoke(new Action(() => mbbx.ShowDialog())); // shown on the UI thread, which owns this form
                             }
                         }
                         // Waits 200 ms after each type whose first query succeeded before the next
@@ -204,7 +204,8 @@ namespace EVLALIO.GalviVan
                 // new ones arrive.
                 this.BeginInvoke(new Action(() =>
                 {
-                    this.panel_invoice.Controls.Clear();
+                    while (this.panel_invoice.Controls.Count > 0)
+                        this.panel_invoice.Controls[0].Dispose(); // disposing takes each old row out of the panel
                 }));
                 if (isdisk)
                 {
@@ -498,10 +499,12 @@ namespace EVLALIO.GalviVan
                  }
             }
             catch (Exception ee)
-            {               
+            {
+                MessageBox.Show(ee.ToString());
             }
             // Runs on every path, including after an exception, so the query button always comes
-            // back.
+            // back while the form is open.
+            if (this.IsHandleCreated)
             this.BeginInvoke(new Action(() =>
             {
                 btn_QueryInvoice.Visible = true;

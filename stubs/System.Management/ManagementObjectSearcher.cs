@@ -23,7 +23,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable<ManagementBaseObject>
+    public class ManagementObjectCollection : IEnumerable<ManagementBaseObject>, IDisposable
     {
         private readonly List<ManagementBaseObject> items;
 
@@ -46,6 +46,8 @@ namespace System.Management
         {
             return GetEnumerator();
         }
+
+        public void Dispose() { }
     }
 
     public class ManagementObjectSearcher : IDisposable

@@ -37,6 +37,8 @@ namespace EVLALIO.GalviVan.BrowserControl
             this.Invoke(new Action(() =>
             {
                 this.Controls.Remove(webBrowser);
+                if (webBrowser != null)
+                    webBrowser.Dispose();
             }));
 
             webBrowser = new ChromiumWebBrowser(url);
