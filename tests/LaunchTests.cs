@@ -98,6 +98,31 @@ namespace Tests
         }
 
         [Fact]
+        public void LaunchingCopiesTheInvoicingPrinterSettingsIntoTheUsersOwnProfile()
+        {
+            string kp = Install(@"SOFTWARE\WOW6432Node\skfpkprj\skfpkprj", "installdir", "newskkp.exe");
+            File.WriteAllText(Path.Combine(kp, "printerset.ini"), "[004]\r\ndyj=Office Printer\r\nleft=20\r\ntop=10");
+            string info = Path.Combine(Application.StartupPath, "CompanyInfo.xml");
+            File.WriteAllText(info, "<Info><IsSync>0</IsSync></Info>");
+            string settings = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BWBC");
+            try
+            {
+                Launch(Member, null, (main, shown, started) =>
+                {
+                    Assert.True(started);
+                    Assert.Contains("Office Printer", File.ReadAllText(Path.Combine(settings, "SMBInvoice", "UserSetting", "Common", "Printer.json")));
+                });
+            }
+            finally
+            {
+                File.Delete(info);
+                Directory.Delete(kp, true);
+                if (Directory.Exists(settings))
+                    Directory.Delete(settings, true);
+            }
+        }
+
+        [Fact]
         public void AMemberPagesThroughTheBackupsAndRestoresOneIntoTheInvoicingFolder()
         {
             string dir = Install(@"SOFTWARE\WOW6432Node\skfpkprj\skfpkprj", "installdir", null);

@@ -312,10 +312,10 @@ namespace EVLALIO.GalviVan.FunctionDll
                     return;
                 }
 
-                string jsonSavePath = @"C:\Users\Administrator\AppData\Roaming\BWBC\SMBInvoice\UserSetting\Common\PageSettingConfig.json"; //文件写入路径
+                string jsonSavePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\BWBC\SMBInvoice\UserSetting\Common\PageSettingConfig.json"; //文件写入路径
                 if (!System.IO.File.Exists(jsonSavePath))
                 {
-                    System.IO.Directory.CreateDirectory(@"C:\Users\Administrator\AppData\Roaming\BWBC\SMBInvoice\UserSetting\Common\");
+                    System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\BWBC\SMBInvoice\UserSetting\Common\");
                     System.IO.File.Create(jsonSavePath).Close();
                 }
 
@@ -436,10 +436,10 @@ namespace EVLALIO.GalviVan.FunctionDll
                 string json2 = EVLALIO.Common.JsonHelper.ObjectToJSON(bwy);
                 System.IO.File.WriteAllText(jsonSavePath, json2);
 
-                string printerPath = @"C:\Users\Administrator\AppData\Roaming\BWBC\SMBInvoice\UserSetting\Common\Printer.json";
+                string printerPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\BWBC\SMBInvoice\UserSetting\Common\Printer.json";
                 if (!System.IO.File.Exists(printerPath))
                 {
-                    System.IO.Directory.CreateDirectory(@"C:\Users\Administrator\AppData\Roaming\BWBC\SMBInvoice\UserSetting\Common\");
+                    System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\BWBC\SMBInvoice\UserSetting\Common\");
                     System.IO.File.Create(printerPath).Close();
                 }
                 System.IO.File.WriteAllText(printerPath, EVLALIO.Common.JsonHelper.ObjectToJSON(printer));
