@@ -313,9 +313,14 @@ namespace EVLALIO.GalviVan.FunctionDll
                 msg.ShowDialog();
                 return;
             }
-            RegistryKey registry = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\WOW6432Node\skfpkprj\skfpkprj");
+            RegistryKey registry = Registry.LocalMachine.OpenSubKey(Is64Bit() ? @"SOFTWARE\WOW6432Node\skfpkprj\skfpkprj" : @"SOFTWARE\skfpkprj\skfpkprj");
             string InstallDir = string.Empty;
             string szName = string.Empty;
+            if (registry == null)//没有找到开票软件注册表
+            {
+                MessageBox.Show("还原失败，请联系管理人员！");
+                return;
+            }
             InstallDir = registry.GetValue("installdir").ToString();
             registry.Close();
             try
@@ -437,7 +442,11 @@ namespace EVLALIO.GalviVan.FunctionDll
             string InstallDir = string.Empty;
             string szName = string.Empty;
 
-
+            if (subKey == null)//没有找到开票软件注册表
+            {
+                MessageBox.Show("还原失败，请联系管理人员！");
+                return false;
+            }
 
             InstallDir = subKey.GetValue("installdir").ToString();
 

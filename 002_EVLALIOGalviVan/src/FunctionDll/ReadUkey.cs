@@ -253,7 +253,12 @@ namespace EVLALIO.GalviVan.FunctionDll
             RegistryKey subKey = registry.OpenSubKey(Path);
             string InstallDir = string.Empty;
             string szName = string.Empty;
-            InstallDir = subKey.GetValue("installdir").ToString();
+            if (subKey == null)//没有找到开票软件注册表
+            {
+                System.Windows.Forms.MessageBox.Show("还原失败，请联系管理人员！");
+                return;
+            }
+            InstallDir = subKey.GetValue(strValue).ToString();
             subKey.Close();
             try
             {
@@ -333,6 +338,11 @@ namespace EVLALIO.GalviVan.FunctionDll
             RegistryKey subKey = registry.OpenSubKey(BankPath);
             string InstallDir = string.Empty;
             string szName = string.Empty;
+            if (subKey == null)//没有找到开票软件注册表
+            {
+                MessageBox.Show("还原失败，请联系管理人员！");
+                return false;
+            }
             InstallDir = subKey.GetValue(strValue).ToString();
             subKey.Close();
             try
