@@ -32,7 +32,8 @@ namespace EVLALIO.GalviVan.FunctionDll
             if (registry != null)
             {
                 string value = string.Empty;
-                value = registry.GetValue("").ToString();
+                value = registry.GetValue("", "").ToString();
+                registry.Close();
                 if (File.Exists(value))
                 {
                     Process.Start(value);
@@ -112,7 +113,8 @@ namespace EVLALIO.GalviVan.FunctionDll
             if (registry != null)
             {
                 string value = string.Empty;
-                value = registry.GetValue("").ToString();
+                value = registry.GetValue("", "").ToString();
+                registry.Close();
                 if (File.Exists(value))
                 {
                     Process.Start(value);
@@ -153,7 +155,8 @@ namespace EVLALIO.GalviVan.FunctionDll
             if (registry != null)
             {
                 string value = string.Empty;
-                value = registry.GetValue("Install_Dir").ToString();
+                value = registry.GetValue("Install_Dir", "").ToString();
+                registry.Close();
                 if (File.Exists(value + "\\launcher.exe"))
                 {
                     Process.Start(value + "\\launcher.exe");
@@ -195,7 +198,8 @@ namespace EVLALIO.GalviVan.FunctionDll
             if (registry != null)
             {
                 string value = string.Empty;
-                value = registry.GetValue("Install_Dir").ToString();
+                value = registry.GetValue("Install_Dir", "").ToString();
+                registry.Close();
                 if (File.Exists(value + "\\launcher.exe"))
                 {
                     Process.Start(value + "\\launcher.exe");

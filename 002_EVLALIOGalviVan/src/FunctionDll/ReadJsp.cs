@@ -72,13 +72,13 @@ namespace EVLALIO.GalviVan.FunctionDll
                 string value = string.Empty;
                 try
                 {
-                    value = rKey.GetValue("DisplayIcon").ToString();
+                    value = rKey.GetValue("DisplayIcon", "").ToString();
                     rKey.Close();
                     if (File.Exists(value))
                     {
                         Process p = Process.Start(value);
                         System.Threading.Thread.Sleep(3000);//让目标软件窗口完全加载出来
-                        SetForegroundWindow(p.Handle);
+                        SetForegroundWindow(p.MainWindowHandle);
                     }
                     else
                     {
@@ -121,13 +121,13 @@ namespace EVLALIO.GalviVan.FunctionDll
                 string value = string.Empty;
                 try
                 {
-                    value = rKey.GetValue("DisplayIcon").ToString();
+                    value = rKey.GetValue("DisplayIcon", "").ToString();
                     rKey.Close();
                     if (File.Exists(value))
                     {
                         Process p = Process.Start(value);
                         System.Threading.Thread.Sleep(3000);//让目标软件窗口完全加载出来
-                        SetForegroundWindow(p.Handle);
+                        SetForegroundWindow(p.MainWindowHandle);
                     }
                     else
                     {

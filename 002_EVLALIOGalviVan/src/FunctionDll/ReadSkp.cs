@@ -70,15 +70,27 @@ namespace EVLALIO.GalviVan.FunctionDll
                     {
                         string sDir1 = Directory.GetCurrentDirectory();
                         Directory.SetCurrentDirectory(InstallDir);
-                        Process.Start(Directory.GetCurrentDirectory() + "\\newskkp.exe");
-                        Directory.SetCurrentDirectory(sDir1);
+                        try
+                        {
+                            Process.Start(Directory.GetCurrentDirectory() + "\\newskkp.exe");
+                        }
+                        finally
+                        {
+                            Directory.SetCurrentDirectory(sDir1);
+                        }
                     }
                     else if (File.Exists(InstallDir + "\\kp.exe"))
                     {
                         string sDir1 = Directory.GetCurrentDirectory();
                         Directory.SetCurrentDirectory(InstallDir);
-                        Process.Start(Directory.GetCurrentDirectory() + "\\kp.exe");
-                        Directory.SetCurrentDirectory(sDir1);
+                        try
+                        {
+                            Process.Start(Directory.GetCurrentDirectory() + "\\kp.exe");
+                        }
+                        finally
+                        {
+                            Directory.SetCurrentDirectory(sDir1);
+                        }
                     }
                     else
                     {
@@ -134,15 +146,27 @@ namespace EVLALIO.GalviVan.FunctionDll
                     {
                         string sDir1 = Directory.GetCurrentDirectory();
                         Directory.SetCurrentDirectory(InstallDir);
-                        Process.Start(Directory.GetCurrentDirectory() + "\\newskkp.exe");
-                        Directory.SetCurrentDirectory(sDir1);
+                        try
+                        {
+                            Process.Start(Directory.GetCurrentDirectory() + "\\newskkp.exe");
+                        }
+                        finally
+                        {
+                            Directory.SetCurrentDirectory(sDir1);
+                        }
                     }
                     else if (File.Exists(InstallDir + "\\kp.exe"))
                     {
                         string sDir1 = Directory.GetCurrentDirectory();
                         Directory.SetCurrentDirectory(InstallDir);
-                        Process.Start(Directory.GetCurrentDirectory() + "\\kp.exe");
-                        Directory.SetCurrentDirectory(sDir1);
+                        try
+                        {
+                            Process.Start(Directory.GetCurrentDirectory() + "\\kp.exe");
+                        }
+                        finally
+                        {
+                            Directory.SetCurrentDirectory(sDir1);
+                        }
                     }
                     else
                     {
@@ -249,6 +273,7 @@ namespace EVLALIO.GalviVan.FunctionDll
                 FileStream fileStrm = new FileStream(AppDomain.CurrentDomain.BaseDirectory + "kprjbf" + "\\" + ZipFullName, FileMode.Open);
                 byte[] bytes = new byte[fileStrm.Length];
                 fileStrm.Read(bytes, 0, bytes.Length);
+                fileStrm.Close();
 
                 string fileStr = Convert.ToBase64String(bytes);
 

@@ -90,6 +90,7 @@ namespace EVLALIO.GalviVan.FunctionDll
                 string szVersion = string.Empty;
 
                 szVersion = subKey.GetValue(strValue).ToString();
+                subKey.Close();
 
                 string szNamef = "UKeyKp.exe";
                 if (System.IO.File.Exists(szVersion + szNamef))
@@ -178,6 +179,7 @@ namespace EVLALIO.GalviVan.FunctionDll
             System.IO.FileStream fileStrm = new System.IO.FileStream(AppDomain.CurrentDomain.BaseDirectory + "kprjbf" + "\\" + ZipFullName, System.IO.FileMode.Open);
             byte[] bytes = new byte[fileStrm.Length];
             fileStrm.Read(bytes, 0, bytes.Length);
+            fileStrm.Close();
 
             string fileStr = Convert.ToBase64String(bytes);
 
@@ -321,7 +323,7 @@ namespace EVLALIO.GalviVan.FunctionDll
             {
 
                 InstallDir = subKey.GetValue(strValue).ToString();
-
+                subKey.Close();
                 return InstallDir;
             }
             return "";

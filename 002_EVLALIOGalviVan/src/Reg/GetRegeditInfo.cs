@@ -92,16 +92,27 @@ namespace EVLALIO.GalviVan.Reg
                     {
                         string path = Directory.GetCurrentDirectory();
                         Directory.SetCurrentDirectory(skfpkprjKpInstallDir);
-                        System.Diagnostics.Process.Start(Directory.GetCurrentDirectory() + "\\newskkp.exe");
-
-                        Directory.SetCurrentDirectory(path);
+                        try
+                        {
+                            System.Diagnostics.Process.Start(Directory.GetCurrentDirectory() + "\\newskkp.exe");
+                        }
+                        finally
+                        {
+                            Directory.SetCurrentDirectory(path);
+                        }
                     }
                     else if (File.Exists(skfpkprjKpInstallDir + "\\kp.exe"))
                     {
                         string path = Directory.GetCurrentDirectory();
                         Directory.SetCurrentDirectory(skfpkprjKpInstallDir);
-                        System.Diagnostics.Process.Start(Directory.GetCurrentDirectory() + "\\kp.exe");
-                        Directory.SetCurrentDirectory(path);
+                        try
+                        {
+                            System.Diagnostics.Process.Start(Directory.GetCurrentDirectory() + "\\kp.exe");
+                        }
+                        finally
+                        {
+                            Directory.SetCurrentDirectory(path);
+                        }
                     }
                     else
                     {
@@ -151,15 +162,27 @@ namespace EVLALIO.GalviVan.Reg
                     {
                         string path = Directory.GetCurrentDirectory();
                         Directory.SetCurrentDirectory(skfpkprjKpInstallDir);
-                        System.Diagnostics.Process.Start(Directory.GetCurrentDirectory() + "\\newskkp.exe");
-                        Directory.SetCurrentDirectory(path);
+                        try
+                        {
+                            System.Diagnostics.Process.Start(Directory.GetCurrentDirectory() + "\\newskkp.exe");
+                        }
+                        finally
+                        {
+                            Directory.SetCurrentDirectory(path);
+                        }
                     }
                     else if (File.Exists(skfpkprjKpInstallDir + "\\kp.exe"))
                     {
                         string path = Directory.GetCurrentDirectory();
                         Directory.SetCurrentDirectory(skfpkprjKpInstallDir);
-                        System.Diagnostics.Process.Start(Directory.GetCurrentDirectory() + "\\kp.exe");
-                        Directory.SetCurrentDirectory(path);
+                        try
+                        {
+                            System.Diagnostics.Process.Start(Directory.GetCurrentDirectory() + "\\kp.exe");
+                        }
+                        finally
+                        {
+                            Directory.SetCurrentDirectory(path);
+                        }
                     }
                     else
                     {
