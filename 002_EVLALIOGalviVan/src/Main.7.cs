@@ -76,8 +76,8 @@ namespace EVLALIO.GalviVan
         private void pic_enterprise_back_Click(object sender, EventArgs e)
         {
             MainTabControl.SelectedTab = newpage;
-            while (panel_enterprise.Controls.Count > 0)
-                panel_enterprise.Controls[0].Dispose(); // the rows shown before
+            for (int i = panel_enterprise.Controls.Count - 1; i >= 0; i--)
+                if (panel_enterprise.Controls[i] != label37) panel_enterprise.Controls[i].Dispose(); // the rows shown before
             int totalcount = 0;
             DataTable dt = myWebService.get_article_list("servicecentre", servicecentre_category, servicecentre_pagesize, servicecentre_pageindex, "", "sort_id asc,add_time desc", out totalcount);
 
