@@ -81,6 +81,14 @@ namespace Tests
             });
         }
 
+        /// <summary>Leaves the page for the home page and comes back, as the menu does.</summary>
+        static void Revisit(Main main, string tab)
+        {
+            TabControl tabs = Ui.Get<TabControl>(main, "MainTabControl");
+            tabs.SelectedTab = Ui.Get<TabPage>(main, "home");
+            tabs.SelectedTab = Ui.Get<TabPage>(main, tab);
+        }
+
         [Fact]
         public void MessageCentreListPageReadOneAndMarkAllRead()
         {
@@ -121,6 +129,8 @@ namespace Tests
                     Ui.Click(main, "btn_product_Click");
                     Panel tiles = Ui.Get<Panel>(main, "panel_product_center");
                     Assert.Equal(5, tiles.Controls.Cast<Control>().Count(c => c.Name.StartsWith("product_centerid")));
+                    Revisit(main, "products");
+                    Assert.Equal(5, tiles.Controls.Cast<Control>().Count(c => c.Name.StartsWith("product_centerid")));
                     Ui.Call(main, "product_center_PictureBox_Click", Ui.Find<PictureBox>(tiles, "product_center1"), EventArgs.Empty);
                     Assert.Equal("services_detail", Ui.Tab(main));
                     Assert.Equal("当前位置：首页》产品中心》税务UKey", Ui.Get<Label>(main, "label60").Text);
@@ -139,6 +149,9 @@ namespace Tests
                     Ui.Get<TabControl>(main, "MainTabControl").SelectedTab = Ui.Get<TabPage>(main, "service");
                     Panel categories = Ui.Get<Panel>(main, "panel_servicecentre");
                     Assert.Equal("税务咨询", Ui.Find<Label>(categories, "servicecentre_category_title0").Text);
+                    int shown = categories.Controls.Count;
+                    Revisit(main, "service");
+                    Assert.Equal(shown, categories.Controls.Count);
                     Ui.Call(main, "servicecentre_category_PictureBox_Click", Ui.Find<PictureBox>(categories, "servicecentre_category0"), EventArgs.Empty);
                     Assert.Equal("当前位置：首页》财税服务》税务咨询", Ui.Get<Label>(main, "label38").Text);
                     Panel list = Ui.Get<Panel>(main, "panel_enterprise");
@@ -186,6 +199,8 @@ namespace Tests
                 {
                     Ui.Get<TabControl>(main, "MainTabControl").SelectedTab = Ui.Get<TabPage>(main, "qiyejinrong");
                     Panel tiles = Ui.Get<Panel>(main, "panel_enterprise_finance");
+                    Assert.Equal(4, tiles.Controls.Cast<Control>().Count(c => c.Name.StartsWith("enterprise_financeid")));
+                    Revisit(main, "qiyejinrong");
                     Assert.Equal(4, tiles.Controls.Cast<Control>().Count(c => c.Name.StartsWith("enterprise_financeid")));
                     Ui.Call(main, "enterprise_finance_PictureBox_Click", Ui.Find<PictureBox>(tiles, "enterprise_finance2"), EventArgs.Empty);
                     Assert.Equal("当前位置：首页》合作商户》企业商旅服务", Ui.Get<Label>(main, "label60").Text);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Windows.Forms;
 using EVLALIO.GalviVan;
 using Xunit;
@@ -26,6 +27,32 @@ namespace Tests
             Portal.Get("/stub/pay?order=" + Ui.Get<string>(main, "Pay_order_no") + payQuery);
             Ui.Pump(3300);
             Assert.Same(Ui.Get<TabPage>(main, done), steps.SelectedTab);
+        }
+
+        /// <summary>Records the web service's requests (made through WebRequest.Create) while a count runs.</summary>
+        sealed class ServiceCalls : IWebRequestCreate
+        {
+            static List<HttpWebRequest> made;
+
+            public WebRequest Create(Uri uri)
+            {
+                HttpWebRequest request = (HttpWebRequest)WebRequest.CreateDefault(uri);
+                lock (typeof(ServiceCalls))
+                    if (made != null) made.Add(request);
+                return request;
+            }
+
+            /// <summary>How many calls of the web method the body makes, the program's own timers included.</summary>
+            public static int Count(Main main, string method, Action body)
+            {
+                WebRequest.RegisterPrefix(Ui.Get<System.Web.Services.Protocols.SoapHttpClientProtocol>(main, "myWebService").Url, new ServiceCalls());
+                lock (typeof(ServiceCalls)) made = new List<HttpWebRequest>();
+                try { body(); }
+                finally { lock (typeof(ServiceCalls)) made = made.Where(r => r.Headers["SOAPAction"] != null && r.Headers["SOAPAction"].Contains("/" + method)).ToList(); }
+                int count = made.Count;
+                made = null;
+                return count;
+            }
         }
 
         [Fact]
@@ -72,8 +99,29 @@ namespace Tests
                 Ui.Find<CheckBox>(Ui.Get<Panel>(main, "pnl_productList"), "checkBox_399").Checked = false;
                 Assert.Equal("780.00", amount.Text);
 
+                // Submitted twice: only the last order is polled, once each three seconds.
                 Ui.Click(main, "btn_submitPayment_Click");
+                Assert.Equal(1, ServiceCalls.Count(main, "is_order_payment", () =>
+                {
+                    Ui.Click(main, "btn_submitPayment_Click");
+                    Ui.Pump(4500);
+                }));
                 PaidOnlyWhenTold(main, "pic_pay_img_code", "tbc_onlinePayment", "payment_step2", "payment_step3", "&company=" + Uri.EscapeDataString(Name1001));
+            });
+        }
+
+        [Fact]
+        public void TheOnlinePaymentPageFindsTheAmountByTheDevicesTaxNumber()
+        {
+            Ui.WithMain((main, dialogs) =>
+            {
+                // The company's disk holds a newer name than the CRM's record; its tax number is the same.
+                IntPtr handle = main.Handle, tabs = Ui.Get<TabControl>(main, "MainTabControl").Handle;
+                try { Device.Read(main, "成都示例科技股份有限公司", Tax1001); }
+                finally { Device.Unplug(); }
+                main.goonline_payment();
+                Assert.Equal(Tax1001, Ui.Get<Label>(main, "lbl_Pay_TaxNumber").Text);
+                Assert.Equal("480", Ui.Get<Label>(main, "lbl_Pay_Amount").Text);
             });
         }
 

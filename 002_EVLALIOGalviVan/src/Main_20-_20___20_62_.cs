@@ -103,12 +103,16 @@ namespace EVLALIO.GalviVan
             pic_pay_img_code.Image = image;
             pic_pay_img_code.SizeMode = PictureBoxSizeMode.StretchImage;
 
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            //再次提交时停止上一个订单的查询
+            if (timer_onlinePayment != null) timer_onlinePayment.Dispose();
+            System.Windows.Forms.Timer timer = timer_onlinePayment = new System.Windows.Forms.Timer();
             timer.Interval = 3000;
             timer.Tick += new EventHandler(Timer_onlinePayment_Tick);
             timer.Enabled = true;
             timer.Start();
         }
+
+        System.Windows.Forms.Timer timer_onlinePayment;
 
         private void Timer_onlinePayment_Tick(object sender, EventArgs e)
         {
@@ -128,6 +132,8 @@ namespace EVLALIO.GalviVan
             #region  //服务中心
             if (this.MainTabControl.SelectedTab == this.service)
             {
+                for (int k = this.panel_servicecentre.Controls.Count - 1; k >= 0; k--)//清除上次加载的项目
+                    if (this.panel_servicecentre.Controls[k].Name.StartsWith("servicecentre_category")) this.panel_servicecentre.Controls[k].Dispose();
                 DataTable dt_category = myWebService.get_category_list("servicecentre", 0);
 
                 int i = 0;//索引
@@ -188,6 +194,8 @@ namespace EVLALIO.GalviVan
             #region //产品中心
             else if (this.MainTabControl.SelectedTab == this.products)
             {
+                for (int k = this.panel_product_center.Controls.Count - 1; k >= 0; k--)//清除上次加载的项目
+                    if (this.panel_product_center.Controls[k].Name.StartsWith("product_center")) this.panel_product_center.Controls[k].Dispose();
                 this.lbl_apply_product_id.Text = "";//产品中心申请状态
                 this.pic_product_center_back.Visible = false;
                 int productTotalCount = 0;
@@ -273,7 +281,7 @@ namespace EVLALIO.GalviVan
                 lbl_Pay_CompanyName.Text = text_old;
 
                 //得到缴费金额
-                DataTable table = myWebService.GetUserInfoByTaxNo(userInfo.Nsrmc).Tables[1];
+                DataTable table = myWebService.GetUserInfoByTaxNo(userInfo.Nsrsbh).Tables[1];
 
                 if (table != null)
                 {
@@ -303,6 +311,8 @@ namespace EVLALIO.GalviVan
             #region//企业金融
             else if (this.MainTabControl.SelectedTab == this.qiyejinrong)
             {
+                for (int k = this.panel_enterprise_finance.Controls.Count - 1; k >= 0; k--)//清除上次加载的项目
+                    if (this.panel_enterprise_finance.Controls[k].Name.StartsWith("enterprise_finance")) this.panel_enterprise_finance.Controls[k].Dispose();
                 this.lbl_pply_enterprise_finance_id.Text = "";//企业金融申请状态
                 this.pic_enterprise_finance_back.Visible = false;
                 int financeTotalCount = 0;
@@ -387,7 +397,7 @@ namespace EVLALIO.GalviVan
         {
             dgv_notify_list.Visible = true;
             pic_read_news.Visible = true;
-            dgv_notify_list.Controls.Clear();
+            while (dgv_notify_list.Controls.Count > 0) dgv_notify_list.Controls[0].Dispose();
             DataTable dt = myWebService.ReadArticleList("message_notify", 0, notify_pagesize, notify_pageindex, "", userInfo.Nsrmc, "isread asc,sort_id asc,add_time desc", out notify_totalcount);
             int i = 0 - 23;
             foreach (DataRow row in dt.Rows)
@@ -454,7 +464,7 @@ namespace EVLALIO.GalviVan
 
         public void page_notify_info(int totalcount, int pagesize, int pageindex)
         {
-            this.panel_notify_page.Controls.Clear();
+            while (this.panel_notify_page.Controls.Count > 0) this.panel_notify_page.Controls[0].Dispose();
             if (totalcount < 1 || pagesize < 1)
             {
                 this.panel_notify_page.Visible = false;
