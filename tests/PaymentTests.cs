@@ -29,29 +29,29 @@ namespace Tests
             Assert.Same(Ui.Get<TabPage>(main, done), steps.SelectedTab);
         }
 
-        /// <summary>Records the web service's requests (made through WebRequest.Create) while a count runs.</summary>
+        /// <summary>Counts the web service's calls of one method (the requests it makes through WebRequest.Create) while a body runs.</summary>
         sealed class ServiceCalls : IWebRequestCreate
         {
+            static readonly object gate = new object();
             static List<HttpWebRequest> made;
 
             public WebRequest Create(Uri uri)
             {
                 HttpWebRequest request = (HttpWebRequest)WebRequest.CreateDefault(uri);
-                lock (typeof(ServiceCalls))
+                lock (gate)
                     if (made != null) made.Add(request);
                 return request;
             }
 
-            /// <summary>How many calls of the web method the body makes, the program's own timers included.</summary>
+            /// <summary>How many calls of the web method the body makes, those of the program's own timers included.</summary>
             public static int Count(Main main, string method, Action body)
             {
                 WebRequest.RegisterPrefix(Ui.Get<System.Web.Services.Protocols.SoapHttpClientProtocol>(main, "myWebService").Url, new ServiceCalls());
-                lock (typeof(ServiceCalls)) made = new List<HttpWebRequest>();
+                List<HttpWebRequest> requests = new List<HttpWebRequest>();
+                lock (gate) made = requests;
                 try { body(); }
-                finally { lock (typeof(ServiceCalls)) made = made.Where(r => r.Headers["SOAPAction"] != null && r.Headers["SOAPAction"].Contains("/" + method)).ToList(); }
-                int count = made.Count;
-                made = null;
-                return count;
+                finally { lock (gate) made = null; }
+                return requests.Count(r => (r.Headers["SOAPAction"] ?? "").Contains("/" + method));
             }
         }
 
