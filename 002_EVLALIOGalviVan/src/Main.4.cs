@@ -13,6 +13,8 @@ namespace EVLALIO.GalviVan {
 
         #region 
         private void loading_enterprise() {
+            for (int k = panel_enterprise.Controls.Count - 1; k >= 0; k--)
+                if (panel_enterprise.Controls[k] != label37) panel_enterprise.Controls[k].Dispose();
             panel_enterprise.Controls.Clear();
             int totalcount = 0;
             var dt = myWebService.get_article_list("servicecentre", servicecentre_category, servicecentre_pagesize, servicecentre_pageindex, "", "sort_id asc,add_time desc", out totalcount);
@@ -76,7 +78,7 @@ namespace EVLALIO.GalviVan {
         #region 
         public void enterprise_pageinfo(int totalcount, int pagesize, int pageindex)
         {
-            panel_enterprise_page.Controls.Clear();
+            while (panel_enterprise_page.Controls.Count > 0) panel_enterprise_page.Controls[0].Dispose();
             if (totalcount < 1 || pagesize < 1)
             {
                 panel_enterprise_page.Visible = false;

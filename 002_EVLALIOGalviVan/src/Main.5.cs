@@ -291,15 +291,14 @@ namespace EVLALIO.GalviVan
         private string fpcx(string nsrsbh)
         {
             string strUrl = "http://web.hydzfp.com/ei_access/html/listBilling.do?callback=jQuery111104769275253638625_1496376512746&fpdm=&fphm=&nsrsbh=" + nsrsbh + "&start_time=&end_time=&limit=4&start=1";
-            System.Net.WebClient client = new System.Net.WebClient();
-            Stream stream;
-            stream = client.OpenRead(strUrl);
-            StreamReader reader = new StreamReader(stream, Encoding.UTF8);
-            string str;
-            str = reader.ReadToEnd();
-            reader.Close();
-            stream.Close();
-            return str;
+            using (System.Net.WebClient client = new System.Net.WebClient())
+            using (Stream stream = client.OpenRead(strUrl))
+            using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
+            {
+                string str;
+                str = reader.ReadToEnd();
+                return str;
+            }
         }
 
         private void product_center_PictureBox_Click(object sender, EventArgs e)
@@ -599,13 +598,14 @@ namespace EVLALIO.GalviVan
                         continue;
                     }
 
+                    long time = GetTimeStamp();
                     PostData postData = new PostData
                     {
                         nsrsbh = cell2.Value.ToString(),
                         order_num = datat.Value.ToString(),
-                        time = GetTimeStamp(),
+                        time = time,
                     };
-                    postData.ck = (MD5Encrypt(cell2.Value.ToString() + datat.Value.ToString() + GetTimeStamp().ToString() + "hydzfp.com")).ToLower();
+                    postData.ck = (MD5Encrypt(cell2.Value.ToString() + datat.Value.ToString() + time.ToString() + "hydzfp.com")).ToLower();
 
                     txtSaveTextBox.Text = txtSaveTextBox.Text + "\\" + cell3.Value.ToString() + ".pdf";
                     string json = JsonConvert.SerializeObject(postData);
@@ -654,12 +654,13 @@ namespace EVLALIO.GalviVan
                     var datat = (DataGridViewTextBoxCell)row.Cells[9];
                     var pdfkey = (DataGridViewTextBoxCell)row.Cells[10];
 
+                    long time = GetTimeStamp();
                     PostData postData = new PostData
                     {
                         nsrsbh = cell2.Value.ToString(),
                         order_num = datat.Value.ToString(),
-                        time = GetTimeStamp(),
-                        ck = (MD5Encrypt(cell2.Value.ToString() + datat.Value.ToString() + GetTimeStamp().ToString() + "hydzfp.com")).ToLower()
+                        time = time,
+                        ck = (MD5Encrypt(cell2.Value.ToString() + datat.Value.ToString() + time.ToString() + "hydzfp.com")).ToLower()
                     };
                     string json = JsonConvert.SerializeObject(postData);
                     if (DownloadDzfp(ToBase64(json) + "&pdfkey=" + pdfkey.Value.ToString() + "&key=pdf", txtSaveTextBox.Text))

@@ -92,8 +92,9 @@ namespace EVLALIO.GalviVan
                             this.lbl_info.ForeColor = System.Drawing.Color.Green;
                             this.lbl_info.Text = str3;
                             this.btn_submit.Enabled = true;
-                            // Waits 2000 ms on the UI thread so the green message stays up before
-                            // the home tab is shown.
+                            // Paints the green message, then waits 2000 ms on the UI thread so it
+                            // stays up before the home tab is shown.
+                            this.lbl_info.Refresh();
                             Thread.Sleep(0x7d0);
                             this.MainTabControl.SelectedTab = this.home;
                         }
@@ -196,14 +197,17 @@ namespace EVLALIO.GalviVan
             this.img_ApplyMember_erweima.SizeMode = PictureBoxSizeMode.StretchImage;
             this.tbc_MemberApply.SelectedTab = this.apply_steup2;
             // Polls every 3000 ms until the order is reported paid, then stops and disposes the
-            // timer. No time limit is applied here.
-            Timer timer = new Timer {
+            // timer. No time limit is applied here. A new payment replaces the previous timer.
+            if (this.timer_ApplyMember != null) this.timer_ApplyMember.Dispose();
+            Timer timer = this.timer_ApplyMember = new Timer {
                 Interval = 0xbb8,
                 Enabled = true
             };
             timer.Tick += new EventHandler(this.Apply_member_Tick);
             timer.Start();
         }
+
+        private Timer timer_ApplyMember;
 
         private void Apply_member_Tick(object sender, EventArgs e)
         {
@@ -481,7 +485,8 @@ namespace EVLALIO.GalviVan
                         // OldUser_CheckBox_Click, which reads Tag as the isNew flag.
                         box.Tag = false;
                         box.Checked = true;
-                        this.addItems_oldUser(i, rows[i]["UserTable254_2221"].ToString(), rows[i]["ContractName"].ToString(), (decimal) rows[i]["UserTable254_2276"], false, (DateTime) rows[i]["UserTable254_2224"]);
+                        // Rebuilt here too for a box that was already checked, which raises nothing.
+                        this.OldUser_CheckBox_Click(box, EventArgs.Empty);
                     }
                     if (userInfoByTaxNo.Tables[1].Rows.Count > 0)
                     {
@@ -506,7 +511,7 @@ namespace EVLALIO.GalviVan
             if (string.IsNullOrEmpty(this.txt_olduser_payment.Text.Trim()) || (this.txt_olduser_payment.Text.Trim() == "----"))
             {
                 MessageBox.Show("请输入正确的企业名称或税号！");
-                this.lbl_Pay_TaxNumber.Focus();
+                this.txt_olduser_payment.Focus();
             }
             else
             {
@@ -570,8 +575,10 @@ namespace EVLALIO.GalviVan
                         this.img_olduser_erweima.SizeMode = PictureBoxSizeMode.StretchImage;
                         this.tabControl1.SelectedTab = this.oldUser_OnlinePayment_setup2;
                         // Polls every 3000 ms until the server marks the order paid for this
-                        // company, then stops and disposes the timer.
-                        Timer timer = new Timer {
+                        // company, then stops and disposes the timer. A new payment replaces the
+                        // previous timer.
+                        if (this.timer_OldUser_Payment != null) this.timer_OldUser_Payment.Dispose();
+                        Timer timer = this.timer_OldUser_Payment = new Timer {
                             Interval = 0xbb8,
                             Enabled = true
                         };
@@ -581,6 +588,8 @@ namespace EVLALIO.GalviVan
                 }
             }
         }
+
+        private Timer timer_OldUser_Payment;
 
         private void OldUser_Payment_Tick(object sender, EventArgs e)
         {
@@ -664,7 +673,9 @@ namespace EVLALIO.GalviVan
             MemoryStream stream = new MemoryStream();
             image.Save(stream, ImageFormat.Png);
             stream.Dispose();
+            Image old = this.img_erweima.Image;
             this.img_erweima.Image = image;
+            if (old != null) old.Dispose();
             this.img_erweima.SizeMode = PictureBoxSizeMode.StretchImage;
         }
 

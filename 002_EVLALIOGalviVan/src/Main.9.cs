@@ -34,11 +34,13 @@ namespace EVLALIO.GalviVan
             // cancelling the dialog ends the handler before any backend call.
             if (string.IsNullOrEmpty(userInfo.Nsrsbh))
             {
-                InputTaxNoYunKaiPiao inputTaxNo = new InputTaxNoYunKaiPiao();
-                if (inputTaxNo.ShowDialog() != DialogResult.OK)
-                    return;
-                taxNo = inputTaxNo.TaxNo;
-                inputTaxNo.Close();
+                using (InputTaxNoYunKaiPiao inputTaxNo = new InputTaxNoYunKaiPiao())
+                {
+                    if (inputTaxNo.ShowDialog() != DialogResult.OK)
+                        return;
+                    taxNo = inputTaxNo.TaxNo;
+                    inputTaxNo.Close();
+                }
             }
             else
             {
@@ -244,11 +246,13 @@ namespace EVLALIO.GalviVan
             MsgBox msg = new MsgBox();
             if (string.IsNullOrEmpty(userInfo.Nsrsbh))
             {
-                InputTaxNoYunKaiPiao inputTaxNo = new InputTaxNoYunKaiPiao();
-                if (inputTaxNo.ShowDialog() != DialogResult.OK)
-                    return;
-                taxNo = inputTaxNo.TaxNo;
-                inputTaxNo.Close();
+                using (InputTaxNoYunKaiPiao inputTaxNo = new InputTaxNoYunKaiPiao())
+                {
+                    if (inputTaxNo.ShowDialog() != DialogResult.OK)
+                        return;
+                    taxNo = inputTaxNo.TaxNo;
+                    inputTaxNo.Close();
+                }
             }
             else
             {
