@@ -118,7 +118,7 @@ namespace EVLALIO.GalviVan
         /// </summary>
         private void btn_QueryInvoice_Click(object sender, EventArgs e)
         {
-            this.panel_invoice.Controls.Clear();
+            while (this.panel_invoice.Controls.Count > 0) this.panel_invoice.Controls[0].Dispose();
             if (userInfo.DiskType != 1)
             {
                 new MsgBox { msgStr = "目前只支持税控盘发票信息查询！" }.ShowDialog();

@@ -204,8 +204,7 @@ namespace EVLALIO.GalviVan
                 // new ones arrive.
                 this.BeginInvoke(new Action(() =>
                 {
-                    while (this.panel_invoice.Controls.Count > 0)
-                        this.panel_invoice.Controls[0].Dispose(); // disposing takes each old row out of the panel
+                    while (this.panel_invoice.Controls.Count > 0) this.panel_invoice.Controls[0].Dispose();
                 }));
                 if (isdisk)
                 {
