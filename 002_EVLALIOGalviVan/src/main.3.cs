@@ -504,10 +504,12 @@ namespace EVLALIO.GalviVan
             // Runs on every path, including after an exception, so the query button always comes
             // back while the form is open.
             if (this.IsHandleCreated)
-            this.BeginInvoke(new Action(() =>
             {
-                btn_QueryInvoice.Visible = true;
-            }));
+                this.BeginInvoke(new Action(() =>
+                {
+                    btn_QueryInvoice.Visible = true;
+                }));
+            }
         }
 
         /// <summary>
