@@ -159,7 +159,7 @@ namespace EVLALIO.GalviVan
         {
             MainTabControl.SelectedTab = service;
             for (int i = panel_servicecentre.Controls.Count - 1; i >= 0; i--)
-                if (panel_servicecentre.Controls[i] != panel19) panel_servicecentre.Controls[i].Dispose(); // the categories shown before; the title bar stays
+                if (panel_servicecentre.Controls[i].Name.StartsWith("servicecentre_category")) panel_servicecentre.Controls[i].Dispose(); // the categories shown before, as the tab's own load drops them
             DataTable dt = myWebService.get_category_list("servicecentre", 0);
 
 
