@@ -1139,10 +1139,10 @@ namespace EVLALIO.GalviVan
             this.lbl_Pay_Amount.Name = "lbl_Pay_Amount";
             this.lbl_Pay_Amount.Size = new System.Drawing.Size(72, 16);
             this.lbl_Pay_Amount.TabIndex = 5;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializePaymentInvoiceAndRestorePages();
+            this.InitializeMemberPagesAndPictures();
+            this.InitializePicturesMenuAndSidebar();
+            this.InitializeFormAndResumeLayout();
         }
         #endregion
     }

@@ -11,7 +11,7 @@ namespace EVLALIO.GalviVan
         /// ResumeLayout(false) skips relayout; only panels followed by PerformLayout are laid out
         /// here.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeFormAndResumeLayout()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Main));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));

@@ -9,7 +9,7 @@ namespace EVLALIO.GalviVan
         /// Lays out the payment, invoice and restore pages; tab strips are shrunk to one-pixel
         /// headers.
         /// </summary>
-        private void InitializeComponentPart2()
+        private void InitializePaymentInvoiceAndRestorePages()
         {
             DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
             this.lbl_Pay_Amount.Text = "————";

@@ -2,7 +2,7 @@ namespace EVLALIO.GalviVan
 {
     partial class Main
     {
-        private void InitializeComponentPart4()
+        private void InitializePicturesMenuAndSidebar()
             {
             this.pictureBox3.TabStop = false;
             this.pictureBox3.Click += new System.EventHandler(this.pictureBox3_Click);

@@ -5,7 +5,7 @@ namespace EVLALIO.GalviVan
 {
 	public partial class Main : global::System.Windows.Forms.Form
 	{
-		private void InitializeComponentPart3()
+		private void InitializeMemberPagesAndPictures()
 		{
 			this.txt_code.Font = new global::System.Drawing.Font("宋体", 12F, global::System.Drawing.FontStyle.Regular, global::System.Drawing.GraphicsUnit.Pixel, ((byte)(134)));
 			this.txt_code.Location = new global::System.Drawing.Point(7, 8);
