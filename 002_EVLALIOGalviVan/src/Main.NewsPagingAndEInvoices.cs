@@ -215,8 +215,7 @@ namespace EVLALIO.GalviVan
                 int jsonario = str.IndexOf("[");
                 int jsonarie = str.IndexOf("]");
                 var tardtr = str.Substring(jsonario + 1, jsonarie - jsonario - 1);
-                var strings = tardtr.Replace("},{", "@").Split(new char[] { '@' });
-                JsonArr = strings;
+                JsonArr = tardtr.Replace("},{", "@").Split(new char[] { '@' });
 
                 List<invoice> list = new List<invoice>();
                 for (int i = 0; i < JsonArr.Length; i++)
@@ -493,8 +492,6 @@ namespace EVLALIO.GalviVan
 
             string msg = fpcx(userInfo.Nsrsbh);
 
-            int ii = msg.IndexOf("total\":\"");
-            int jj = msg.IndexOf("\",\"data");
           
 
             Regex r = new Regex(@"(?<=\()[^\)]+");
