@@ -217,9 +217,9 @@ namespace EVLALIO.GalviVan
 
         private void pictureBox11_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Form form = (System.Windows.Forms.Form)new wx_code();
-            form.Owner = (System.Windows.Forms.Form)this;
-            int num = (int)form.ShowDialog();
+            System.Windows.Forms.Form form = new wx_code();
+            form.Owner = this;
+            form.ShowDialog();
         }
 
         private void pictureBox15_Click(object sender, EventArgs e)
@@ -299,26 +299,26 @@ namespace EVLALIO.GalviVan
                 else
                 {
                     this.pnl_content.Visible = true;
-                    string str1 = importantNotice.Rows[0]["title"].ToString();
-                    string str2 = str1;
+                    string title = importantNotice.Rows[0]["title"].ToString();
+                    string paddedTitle = title;
                     // Pads the title with three spaces for each character it is short of 46, so
                     // the scrolling text has a gap before it repeats. A 10-character title gets 36
                     // pads and ends up 118 characters long.
-                    for (int index = 0; index < 46 - str1.Length; ++index)
-                        str2 += "   ";
+                    for (int index = 0; index < 46 - title.Length; ++index)
+                        paddedTitle += "   ";
                     // The six extra spaces are added whenever the padded text is longer than 46.
                     // That covers every title except one of exactly 46 characters, which gets no
                     // padding at all.
-                    if (str2.Length > 46)
-                        str2 += "      ";
-                    this.lbl_notice.Text = str2;
+                    if (paddedTitle.Length > 46)
+                        paddedTitle += "      ";
+                    this.lbl_notice.Text = paddedTitle;
                     // Disposes the existing timer before replacing it, so only one ticker rotates
                     // the label.
                     this.HelpTime.Dispose();
                     this.HelpTime = new System.Windows.Forms.Timer();
-                    ((System.Windows.Forms.Timer)this.HelpTime).Enabled = true;
-                    ((System.Windows.Forms.Timer)this.HelpTime).Interval = 150;
-                    ((System.Windows.Forms.Timer)this.HelpTime).Tick += new EventHandler(this.HelpTime_Tick);
+                    this.HelpTime.Enabled = true;
+                    this.HelpTime.Interval = 150;
+                    this.HelpTime.Tick += new EventHandler(this.HelpTime_Tick);
                 }
             }
             catch (Exception ex)
@@ -355,11 +355,11 @@ namespace EVLALIO.GalviVan
             if (bannerList == null || bannerList.Rows.Count == 0)
                 return;
             DataRowCollection rows = bannerList.Rows;
-            ((Control.ControlCollection)this.pnl_application.Controls).Clear();
+            this.pnl_application.Controls.Clear();
             for (int index = 0; index < rows.Count; ++index)
             {
                 PictureBox pictureBox = new PictureBox();
-                pictureBox.Name = "application_" + (object)index;
+                pictureBox.Name = "application_" + index;
                 pictureBox.ImageLocation = "http://www.portal.example" + rows[index]["file_path"].ToString();
                 pictureBox.Height = 72;
                 pictureBox.Width = 125;
@@ -367,12 +367,12 @@ namespace EVLALIO.GalviVan
                 // 10 px gap after each 125x72 tile. Index 3 lands at (135, 82), and index 4 at (0,
                 // 164).
                 pictureBox.Location = new Point(index % 2 * 135, Convert.ToInt32(Math.Floor((Decimal)index / new Decimal(2)) * new Decimal(82)));
-                ((Control)pictureBox).Cursor = Cursors.Hand;
-                ((Control)pictureBox).Tag = (object)rows[index]["link_url"].ToString();
+                pictureBox.Cursor = Cursors.Hand;
+                pictureBox.Tag = rows[index]["link_url"].ToString();
                 // Tag holds the raw link_url. Img_Click decides from it whether to open a web page
                 // or start local software.
                 pictureBox.Click += new EventHandler(this.Img_Click);
-                ((Control.ControlCollection)this.pnl_application.Controls).Add((Control)pictureBox);
+                this.pnl_application.Controls.Add(pictureBox);
             }
         }
 
@@ -381,7 +381,7 @@ namespace EVLALIO.GalviVan
             // An empty tag marks a tile whose service is not yet available.
             if (((Control)sender).Tag.ToString() == "")
             {
-                int num = (int)new MsgBox()
+                new MsgBox()
                 {
                     msgStr = "服务正在开发中，敬请期待！如需帮助请点击左侧“一键求助”联系客服。"
                 }.ShowDialog();
@@ -412,17 +412,17 @@ namespace EVLALIO.GalviVan
             DataTable bannerList = this.myWebService.get_banner_list(14);
             if (bannerList == null || bannerList.Rows.Count == 0)
                 return;
-            ((Control.ControlCollection)this.pnl_serviceContent.Controls).Clear();
+            this.pnl_serviceContent.Controls.Clear();
             DataRowCollection rows = bannerList.Rows;
             for (int index = 0; index < rows.Count; ++index)
             {
                 PictureBox pictureBox = new PictureBox();
-                pictureBox.Name = "serviceContent_" + (object)index;
+                pictureBox.Name = "serviceContent_" + index;
                 pictureBox.ImageLocation = "http://www.portal.example" + rows[index]["file_path"].ToString();
                 pictureBox.Height = 145;
                 pictureBox.Width = 120;
                 pictureBox.Location = new Point(index * 130, 10);
-                ((Control)pictureBox).Cursor = Cursors.Hand;
+                pictureBox.Cursor = Cursors.Hand;
                 // An article_id that is empty or "0" makes an external-link tile. Any other value
                 // opens an in-app article.
                 if (rows[index]["article_id"].ToString() == "" || rows[index]["article_id"].ToString() == "0")
@@ -430,7 +430,7 @@ namespace EVLALIO.GalviVan
                     JumpLink jumpLink = new JumpLink();
                     jumpLink.Type = 1;
                     jumpLink.UrlLink = rows[index]["link_url"].ToString();
-                    ((Control)pictureBox).Tag = (object)jumpLink;
+                    pictureBox.Tag = jumpLink;
                 }
                 else
                 {
@@ -440,10 +440,10 @@ namespace EVLALIO.GalviVan
                     // the tiles are being built.
                     jumpLink.ChannelId = (int)rows[index]["channel_id"];
                     jumpLink.ArticleId = (int)rows[index]["article_id"];
-                    ((Control)pictureBox).Tag = (object)jumpLink;
+                    pictureBox.Tag = jumpLink;
                 }
                 pictureBox.Click += new EventHandler(this.ImgTaxArea_Click);
-                ((Control.ControlCollection)this.pnl_serviceContent.Controls).Add((Control)pictureBox);
+                this.pnl_serviceContent.Controls.Add(pictureBox);
             }
         }
 
@@ -458,10 +458,10 @@ namespace EVLALIO.GalviVan
             {
                 if (tag.UrlLink == "")
                 {
-                    int num = (int)new MsgBox()
+                    new MsgBox()
                     {
                         msgStr = "正在开发中，敬请期待！\r\n招商加盟热线：028-00000000"
-                    }.ShowDialog((IWin32Window)this);
+                    }.ShowDialog(this);
                 }
                 else if (Main.IsWebLink(tag.UrlLink))
                     Process.Start(tag.UrlLink);
@@ -508,22 +508,22 @@ namespace EVLALIO.GalviVan
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string text1 = ((Control)this.txt_mange_user_name).Text;
-            string text2 = ((Control)this.txt_mange_pwd).Text;
-            if (text1 == "")
+            string userName = this.txt_mange_user_name.Text;
+            string password = this.txt_mange_pwd.Text;
+            if (userName == "")
             {
-                int num = (int)MessageBox.Show("操作人员名称不能为空，请填写！");
+                MessageBox.Show("操作人员名称不能为空，请填写！");
             }
-            else if (text2 == "")
+            else if (password == "")
             {
-                int num = (int)MessageBox.Show("操作人员密码不能为空，请填写！");
+                MessageBox.Show("操作人员密码不能为空，请填写！");
             }
             else
             {
-                DataTable man_User_Info = this.myWebService.get_manager_User_Info(text1, text2);
+                DataTable man_User_Info = this.myWebService.get_manager_User_Info(userName, password);
                 if (man_User_Info == null || man_User_Info.Rows.Count == 0)
                 {
-                    int num = (int)MessageBox.Show("操作人员名称/密码有误，请重新填写！");
+                    MessageBox.Show("操作人员名称/密码有误，请重新填写！");
                 }
                 else
                 {
@@ -535,26 +535,26 @@ namespace EVLALIO.GalviVan
                         this.manager_shop_id = Utils.StrToInt(man_User_Info.Rows[0]["manager_shop_id"].ToString(), 0);
                         if (this.manager_id == 0)
                         {
-                            int num = (int)MessageBox.Show("操作人员名称/密码有误，请重新填写！");
+                            MessageBox.Show("操作人员名称/密码有误，请重新填写！");
                         }
                         else
                         {
-                            ((Control)this.txt_man_pay_address).Text = "";
-                            ((Control)this.txt_man_pay_amount).Text = "";
-                            ((Control)this.txt_man_pay_CompanyName).Text = "";
-                            ((Control)this.txt_man_pay_remark).Text = "";
-                            ((Control)this.txt_man_pay_tax).Text = "";
-                            ((Control)this.txt_man_pay_tel).Text = "";
+                            this.txt_man_pay_address.Text = "";
+                            this.txt_man_pay_amount.Text = "";
+                            this.txt_man_pay_CompanyName.Text = "";
+                            this.txt_man_pay_remark.Text = "";
+                            this.txt_man_pay_tax.Text = "";
+                            this.txt_man_pay_tel.Text = "";
                             // A successful login clears the previous payment form and opens the
                             // entry page.
                             this.tabControl1.SelectedTab = this.tabPage1;
-                            ((Control)this.btn_NewUser_Payment).Visible = true;
-                            ((Control)this.btn_OldUser_Payment).Visible = true;
+                            this.btn_NewUser_Payment.Visible = true;
+                            this.btn_OldUser_Payment.Visible = true;
                         }
                     }
                     catch
                     {
-                        int num = (int)MessageBox.Show("操作人员名称/密码有误，请重新填写！");
+                        MessageBox.Show("操作人员名称/密码有误，请重新填写！");
                     }
                 }
             }
@@ -582,18 +582,18 @@ namespace EVLALIO.GalviVan
                     if (this.rdo_pay_zfb.Checked)
                         str1 = "0000008";
                     string str2 = JsonHelper.GetString(Utils.HttpPost("http://www.portal.example/api/payment/pinganyun/index.aspx", "CompanyName=" + ((Control)this.txt_man_pay_CompanyName).Text.Trim() + "&payamount=" + Utils.StrToDecimal(((Control)this.txt_man_pay_amount).Text, Decimal.Zero).ToString() + "&paytype=" + str1 + "&amounttype=1&CompanyTax=" + ((Control)this.txt_man_pay_tax).Text.Trim() + "&CompanyTel=" + ((Control)this.txt_man_pay_tel).Text.Trim() + "&Company_address=" + ((Control)this.txt_man_pay_address).Text.Trim() + "&remark=" + ((Control)this.txt_man_pay_remark).Text.Trim() + "&manager_id=" + this.manager_id.ToString() + "&manager_shop_id=" + this.manager_shop_id.ToString()), "msg_body");
-                    string str3 = JsonHelper.GetString(str2, "qr_code_info");
+                    string qrCodeInfo = JsonHelper.GetString(str2, "qr_code_info");
                     // The order id is kept in a static field so timer3 can poll it for payment.
                     this.Pay_order_no = JsonHelper.GetString(str2, "order_id");
-                    string str4 = JsonHelper.GetString(str3, "qr_code");
+                    string qrCode = JsonHelper.GetString(qrCodeInfo, "qr_code");
                     QRCodeEncoder qrCodeEncoder = new QRCodeEncoder();
-                    ((QRCodeEncoder)qrCodeEncoder).QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE;
-                    ((QRCodeEncoder)qrCodeEncoder).QRCodeScale = 4;
-                    ((QRCodeEncoder)qrCodeEncoder).QRCodeVersion = 0;
-                    ((QRCodeEncoder)qrCodeEncoder).QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M;
-                    Image image = (Image)((QRCodeEncoder)qrCodeEncoder).Encode(str4);
+                    qrCodeEncoder.QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE;
+                    qrCodeEncoder.QRCodeScale = 4;
+                    qrCodeEncoder.QRCodeVersion = 0;
+                    qrCodeEncoder.QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M;
+                    Image image = qrCodeEncoder.Encode(qrCode);
                     MemoryStream memoryStream = new MemoryStream();
-                    image.Save((Stream)memoryStream, ImageFormat.Png);
+                    image.Save(memoryStream, ImageFormat.Png);
                     // Only the stream is disposed. The image stays alive because the picture box
                     // still displays it.
                     memoryStream.Dispose();
@@ -687,13 +687,13 @@ namespace EVLALIO.GalviVan
             // do nothing.
             this.UpdateStateCode = this.myWebService.CheckUpdata("2.0.6");
             UpdateState updateStateCode = (UpdateState)this.UpdateStateCode;
-            switch ((int)updateStateCode)
+            switch (updateStateCode)
             {
-                case 0:
+                case UpdateState.Latest:
                     break;
-                case 1:
+                case UpdateState.Optional:
                     break;
-                case 2:
+                case UpdateState.Required:
                     try
                     {
                         Process.Start(AppDomain.CurrentDomain.BaseDirectory + "UpdateF.exe");
@@ -701,7 +701,7 @@ namespace EVLALIO.GalviVan
                     }
                     catch
                     {
-                        int num = (int)new MsgBox()
+                        new MsgBox()
                         {
                             msgStr = "更新程序不存在，请联系我们：0833-0000000"
                         }.ShowDialog();
@@ -716,14 +716,14 @@ namespace EVLALIO.GalviVan
         /// </summary>
         private void DeleteKpLnk()
         {
-            string folderPath1 = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-            FileInfo fileInfo1 = new FileInfo(folderPath1 + "\\增值税发票税控开票软件(税控盘版).lnk");
-            FileInfo fileInfo2 = new FileInfo(folderPath1 + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
-            FileInfo fileInfo3 = new FileInfo(folderPath1 + "\\增值税发票开票软件（税务UKey版）.lnk");
-            FileInfo fileInfo4 = new FileInfo(folderPath1 + "\\开票软件.lnk");
-            FileInfo fileInfo5 = new FileInfo(folderPath1 + "\\财税伙伴.lnk");
-            FileInfo fileInfo6 = new FileInfo(folderPath1 + "\\百望云.lnk");
-            FileInfo fileInfo7 = new FileInfo(folderPath1 + "\\百望发票.lnk");
+            string desktopPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
+            FileInfo fileInfo1 = new FileInfo(desktopPath + "\\增值税发票税控开票软件(税控盘版).lnk");
+            FileInfo fileInfo2 = new FileInfo(desktopPath + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
+            FileInfo fileInfo3 = new FileInfo(desktopPath + "\\增值税发票开票软件（税务UKey版）.lnk");
+            FileInfo fileInfo4 = new FileInfo(desktopPath + "\\开票软件.lnk");
+            FileInfo fileInfo5 = new FileInfo(desktopPath + "\\财税伙伴.lnk");
+            FileInfo fileInfo6 = new FileInfo(desktopPath + "\\百望云.lnk");
+            FileInfo fileInfo7 = new FileInfo(desktopPath + "\\百望发票.lnk");
             fileInfo1.Delete();
             fileInfo2.Delete();
             fileInfo3.Delete();
@@ -735,46 +735,46 @@ namespace EVLALIO.GalviVan
             // they are, and the start goes on.
             try
             {
-                string folderPath2 = Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory);
-                FileInfo fileInfo8 = new FileInfo(folderPath2 + "\\增值税发票税控开票软件(税控盘版).lnk");
-                FileInfo fileInfo9 = new FileInfo(folderPath2 + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
-                FileInfo fileInfo10 = new FileInfo(folderPath2 + "\\增值税发票开票软件（税务UKey版）.lnk");
-                FileInfo fileInfo11 = new FileInfo(folderPath2 + "\\开票软件.lnk");
-                FileInfo fileInfo12 = new FileInfo(folderPath2 + "\\百望云.lnk");
-                FileInfo fileInfo13 = new FileInfo(folderPath2 + "\\百望发票.lnk");
+                string commonDesktopPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory);
+                FileInfo fileInfo8 = new FileInfo(commonDesktopPath + "\\增值税发票税控开票软件(税控盘版).lnk");
+                FileInfo fileInfo9 = new FileInfo(commonDesktopPath + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
+                FileInfo fileInfo10 = new FileInfo(commonDesktopPath + "\\增值税发票开票软件（税务UKey版）.lnk");
+                FileInfo fileInfo11 = new FileInfo(commonDesktopPath + "\\开票软件.lnk");
+                FileInfo fileInfo12 = new FileInfo(commonDesktopPath + "\\百望云.lnk");
+                FileInfo fileInfo13 = new FileInfo(commonDesktopPath + "\\百望发票.lnk");
                 fileInfo8.Delete();
                 fileInfo9.Delete();
                 fileInfo10.Delete();
                 fileInfo11.Delete();
                 fileInfo12.Delete();
                 fileInfo13.Delete();
-                string folderPath3 = Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms);
-                FileInfo fileInfo14 = new FileInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版).lnk");
-                FileInfo fileInfo15 = new FileInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
-                FileInfo fileInfo16 = new FileInfo(folderPath3 + "\\增值税发票开票软件（税务UKey版）.lnk");
-                FileInfo fileInfo17 = new FileInfo(folderPath3 + "\\开票软件.lnk");
+                string commonProgramsPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms);
+                FileInfo fileInfo14 = new FileInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版).lnk");
+                FileInfo fileInfo15 = new FileInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
+                FileInfo fileInfo16 = new FileInfo(commonProgramsPath + "\\增值税发票开票软件（税务UKey版）.lnk");
+                FileInfo fileInfo17 = new FileInfo(commonProgramsPath + "\\开票软件.lnk");
                 fileInfo14.Delete();
                 fileInfo15.Delete();
                 fileInfo16.Delete();
                 fileInfo17.Delete();
-                DirectoryInfo directoryInfo1 = new DirectoryInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版)");
-                DirectoryInfo directoryInfo2 = new DirectoryInfo(folderPath3 + "\\增值税发票税控开票软件(税控盘版)V2.0");
-                DirectoryInfo directoryInfo3 = new DirectoryInfo(folderPath3 + "\\航天金穗");
-                DirectoryInfo directoryInfo4 = new DirectoryInfo(folderPath3 + "\\开票软件");
-                DirectoryInfo directoryInfo5 = new DirectoryInfo(folderPath3 + "\\百望云");
-                DirectoryInfo directoryInfo6 = new DirectoryInfo(folderPath3 + "\\百望发票");
+                DirectoryInfo directoryInfo1 = new DirectoryInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)");
+                DirectoryInfo directoryInfo2 = new DirectoryInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)V2.0");
+                DirectoryInfo directoryInfo3 = new DirectoryInfo(commonProgramsPath + "\\航天金穗");
+                DirectoryInfo directoryInfo4 = new DirectoryInfo(commonProgramsPath + "\\开票软件");
+                DirectoryInfo directoryInfo5 = new DirectoryInfo(commonProgramsPath + "\\百望云");
+                DirectoryInfo directoryInfo6 = new DirectoryInfo(commonProgramsPath + "\\百望发票");
                 if (directoryInfo1.Exists)
-                    Directory.Delete(folderPath3 + "\\增值税发票税控开票软件(税控盘版)", true);
+                    Directory.Delete(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)", true);
                 if (directoryInfo2.Exists)
-                    Directory.Delete(folderPath3 + "\\增值税发票税控开票软件(税控盘版)V2.0", true);
+                    Directory.Delete(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)V2.0", true);
                 if (directoryInfo3.Exists)
-                    Directory.Delete(folderPath3 + "\\航天金穗", true);
+                    Directory.Delete(commonProgramsPath + "\\航天金穗", true);
                 if (directoryInfo4.Exists)
-                    Directory.Delete(folderPath3 + "\\开票软件", true);
+                    Directory.Delete(commonProgramsPath + "\\开票软件", true);
                 if (directoryInfo5.Exists)
-                    Directory.Delete(folderPath3 + "\\百望云", true);
+                    Directory.Delete(commonProgramsPath + "\\百望云", true);
                 if (directoryInfo6.Exists)
-                    Directory.Delete(folderPath3 + "\\百望发票", true);
+                    Directory.Delete(commonProgramsPath + "\\百望发票", true);
             }
             catch (UnauthorizedAccessException)
             {
@@ -823,7 +823,7 @@ namespace EVLALIO.GalviVan
             }
             catch (Exception ex)
             {
-                int num = (int)MessageBox.Show(ex.ToString());
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -862,14 +862,14 @@ namespace EVLALIO.GalviVan
         /// </summary>
         private void pictureBox21_Click(object sender, EventArgs e)
         {
-            ((Control)this.lbl_CompanyName_old).Text = "";
-            ((Control)this.lbl_TaxNumber).Text = "";
-            ((Control)this.lbl_PlateNumber).Text = "";
-            ((Control)this.lbl_Taxation).Text = "";
-            ((Control)this.lbl_Userlevel).Text = "";
-            ((Control)this.lbl_UserAmount).Text = "";
-            ((Control)this.lbl_TermOfValidity).Text = "";
-            ((Control.ControlCollection)this.panel_invoice1.Controls).Clear();
+            this.lbl_CompanyName_old.Text = "";
+            this.lbl_TaxNumber.Text = "";
+            this.lbl_PlateNumber.Text = "";
+            this.lbl_Taxation.Text = "";
+            this.lbl_Userlevel.Text = "";
+            this.lbl_UserAmount.Text = "";
+            this.lbl_TermOfValidity.Text = "";
+            this.panel_invoice1.Controls.Clear();
             this.MainTabControl.SelectedTab = this.mange_payment;
             this.tabControl1.SelectedTab = this.tabPage4;
         }

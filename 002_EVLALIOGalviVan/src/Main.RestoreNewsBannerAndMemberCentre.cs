@@ -306,7 +306,7 @@ namespace EVLALIO.GalviVan
             {
                 if (userInfo.Nsrsbh != "")
                 {
-                    myWebService.add_read_all_article("News", 9, userInfo.Nsrmc);
+                    myWebService.add_read_all_article("News", (int)E_CHANNEL_NAME.News, userInfo.Nsrmc);
                 }
             }
             MessageBox.Show("已全部阅读完成！");
@@ -417,7 +417,7 @@ namespace EVLALIO.GalviVan
             {
                 if (userInfo.Nsrmc != "")
                 {
-                    myWebService.add_read_article(Utils.StrToInt(article_id, 0), 9, userInfo.Nsrmc);
+                    myWebService.add_read_article(Utils.StrToInt(article_id, 0), (int)E_CHANNEL_NAME.News, userInfo.Nsrmc);
                 }
             }
             webBrowsernews.Navigate("http://www.portal.example/galvivan/contentinfo.aspx?channel_id=9&article_id=" + article_id);
@@ -441,7 +441,7 @@ namespace EVLALIO.GalviVan
             {
                 if (userInfo.Nsrmc != "")
                 {
-                    myWebService.add_read_article(Utils.StrToInt(article_id, 0), 9, userInfo.Nsrmc);
+                    myWebService.add_read_article(Utils.StrToInt(article_id, 0), (int)E_CHANNEL_NAME.News, userInfo.Nsrmc);
                 }
             }
             webBrowsernews.Navigate("http://www.portal.example/galvivan/contentinfo.aspx?channel_id=9&article_id=" + article_id);
@@ -465,7 +465,7 @@ namespace EVLALIO.GalviVan
             {
                 if (userInfo.Nsrmc != "")
                 {
-                    myWebService.add_read_article(Utils.StrToInt(article_id, 0), 9, userInfo.Nsrmc);
+                    myWebService.add_read_article(Utils.StrToInt(article_id, 0), (int)E_CHANNEL_NAME.News, userInfo.Nsrmc);
                 }
             }
             webBrowsernews.Navigate("http://www.portal.example/galvivan/contentinfo.aspx?channel_id=9&article_id=" + article_id);
@@ -652,7 +652,7 @@ namespace EVLALIO.GalviVan
             {
                 if (userInfo.Nsrmc != "")
                 {
-                    myWebService.add_read_article(article_id, 9, userInfo.Nsrmc);
+                    myWebService.add_read_article(article_id, (int)E_CHANNEL_NAME.News, userInfo.Nsrmc);
                 }
             }
             webBrowsernews.Navigate("http://www.portal.example/galvivan/contentinfo.aspx?channel_id=9&article_id=" + article_id);
