@@ -1,7 +1,7 @@
 namespace EVLALIO.GalviVan.Model
 {
     /// <summary>
-    /// Printer choices by role; lower-case names are kept as they stand.
+    /// Printer choices by role.
     /// </summary>
     public class PrinterBwy
     {

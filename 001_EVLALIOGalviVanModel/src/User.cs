@@ -16,8 +16,7 @@ namespace EVLALIO.GalviVan.Model
 
         public List<string> Fplxdm { get; set; }
         /// <summary>
-        /// Raw regex match results rather than parsed values; Fplxdm beside it is already a list of
-        /// strings.
+        /// Raw regex match results rather than parsed values.
         /// </summary>
         public MatchCollection Jzsj { get; set; }
         /// <summary>
@@ -58,8 +57,7 @@ namespace EVLALIO.GalviVan.Model
         public decimal ServiceAmount { get; set; }
 
         /// <summary>
-        /// No comment given; distinct from Amount and ServiceAmount, whose meanings are stated
-        /// above.
+        /// 申请会员的缴费金额
         /// </summary>
         public decimal MemberAmount { get; set; }
 
