@@ -76,13 +76,13 @@ namespace EVLALIO.GalviVan
                         this.btn_submit.Enabled = false;
                         // The code and the trimmed name, mobile and QQ fields go to the server in
                         // one call. Status "0" means rejected, and its "msg" is shown in red.
-                        string str = GetWebService.UpdatePerson(this.txt_code.Text.Trim(), this.userInfo.UserId, this.txt_Name.Text, this.txt_mobile.Text, this.txt_qq.Text);
-                        string str2 = JsonHelper.GetString(str, "status");
-                        string str3 = JsonHelper.GetString(str, "msg");
-                        if (str2 == "0")
+                        string response = GetWebService.UpdatePerson(this.txt_code.Text.Trim(), this.userInfo.UserId, this.txt_Name.Text, this.txt_mobile.Text, this.txt_qq.Text);
+                        string status = JsonHelper.GetString(response, "status");
+                        string msg = JsonHelper.GetString(response, "msg");
+                        if (status == "0")
                         {
                             this.lbl_info.ForeColor = System.Drawing.Color.Red;
-                            this.lbl_info.Text = str3;
+                            this.lbl_info.Text = msg;
                             this.lbl_info.Visible = true;
                             this.btn_submit.Enabled = true;
                         }
@@ -90,7 +90,7 @@ namespace EVLALIO.GalviVan
                         {
                             this.lbl_info.Visible = true;
                             this.lbl_info.ForeColor = System.Drawing.Color.Green;
-                            this.lbl_info.Text = str3;
+                            this.lbl_info.Text = msg;
                             this.btn_submit.Enabled = true;
                             // Paints the green message, then waits 2000 ms on the UI thread so it
                             // stays up before the home tab is shown.
@@ -282,7 +282,7 @@ namespace EVLALIO.GalviVan
                         Name = "checkBox_" + rows[i]["crm_id"].ToString(),
                         Text = rows[i]["title"].ToString(),
                         AutoSize = true,
-                        Location = new System.Drawing.Point(15 + (((i + 1) % 8) * 110), decimal.ToInt32((decimal) (0x1e * (1M + Math.Floor((decimal) ((i + 1) / 8))))))
+                        Location = new System.Drawing.Point(15 + (((i + 1) % 8) * 110), decimal.ToInt32(0x1e * (1M + Math.Floor((decimal) ((i + 1) / 8)))))
                     };
                     box2.Tag = true;
                     box2.CheckedChanged += new EventHandler(this.OldUser_CheckBox_Click);
@@ -388,24 +388,24 @@ namespace EVLALIO.GalviVan
         /// </summary>
         private void addItems_oldUser(int i, string id, string ContractType, decimal amount, bool isNew, DateTime endDateTime)
         {
-            int num = 0;
-            int num2 = 0;
+            int rowOffset = 0;
+            int columnOffset = 0;
             // floor(i/3)*30 is the row offset. i%3 picks the column.
-            num += decimal.ToInt32((decimal) (0x1e * Math.Floor((decimal) (((decimal) i) / 3M))));
-            num2 = 0x10c * (i % 3);
+            rowOffset += decimal.ToInt32(0x1e * Math.Floor(((decimal) i) / 3M));
+            columnOffset = 0x10c * (i % 3);
             CheckBox box = new CheckBox {
                 Name = "checkBox_" + id,
                 Text = ContractType,
                 Size = new System.Drawing.Size(0x4e, 0x11),
                 Checked = true,
                 Enabled = false,
-                Location = new System.Drawing.Point(15 + num2, 30 + num)
+                Location = new System.Drawing.Point(15 + columnOffset, 30 + rowOffset)
             };
             box.CheckedChanged += new EventHandler(this.OldUser_CheckBox_CheckedChanged);
             this.pnl_olduser_productList.Controls.Add(box);
             Panel panel = new Panel {
                 Size = new System.Drawing.Size(0xb9, 0x1c),
-                Location = new System.Drawing.Point(92 + num2, 0x18 + num)
+                Location = new System.Drawing.Point(92 + columnOffset, 0x18 + rowOffset)
             };
             this.pnl_olduser_productList.Controls.Add(panel);
             TextBox box2 = new TextBox {
@@ -661,15 +661,15 @@ namespace EVLALIO.GalviVan
             this.pnl_erweima.Visible = true;
             // The sender's Tag must be "channelId_articleId". Split on '_' gives the channel at
             // [0] and the article at [1]. A Tag without '_' throws here.
-            string str = ((PictureBox) sender).Tag.ToString().Split(new char[] { '_' })[1];
-            string str2 = ((PictureBox) sender).Tag.ToString().Split(new char[] { '_' })[0];
-            QRCodeEncoder encoder1 = new QRCodeEncoder {
+            string articleId = ((PictureBox) sender).Tag.ToString().Split(new char[] { '_' })[1];
+            string channelId = ((PictureBox) sender).Tag.ToString().Split(new char[] { '_' })[0];
+            QRCodeEncoder encoder = new QRCodeEncoder {
                 QRCodeEncodeMode = QRCodeEncoder.ENCODE_MODE.BYTE,
                 QRCodeScale = 4,
                 QRCodeVersion = 0,
                 QRCodeErrorCorrect = QRCodeEncoder.ERROR_CORRECTION.M
             };
-            Image image = encoder1.Encode("http://www.portal.example/galvivan/contentinfo.aspx?channel_id=" + str2 + "&article_id=" + str);
+            Image image = encoder.Encode("http://www.portal.example/galvivan/contentinfo.aspx?channel_id=" + channelId + "&article_id=" + articleId);
             MemoryStream stream = new MemoryStream();
             image.Save(stream, ImageFormat.Png);
             stream.Dispose();
