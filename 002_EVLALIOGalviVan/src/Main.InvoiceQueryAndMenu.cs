@@ -58,7 +58,7 @@ namespace EVLALIO.GalviVan
 
                 foreach (string fplxdm in fplxdms)
                 {
-                    string sRequest_JKXX = "<?xml version=\"1.0\" encoding=\"gbk\"?>" +
+                    string sRequest_GPXX = "<?xml version=\"1.0\" encoding=\"gbk\"?>" +
                                     "<business comment=\"购票信息查询\" id=\"GPXXCX\">" +
                                     "<body yylxdm=\"1\"><input>" +
                                     "<nsrsbh>" + userInfo.Nsrsbh + "</nsrsbh>" +
@@ -68,7 +68,7 @@ namespace EVLALIO.GalviVan
                                     "<fplxdm>" + fplxdm + "</fplxdm></input></body></business>";
 
                     StringBuilder sResult_JKXX = new StringBuilder(MaxRequestLenght);
-                    OperateDisk(sRequest_JKXX, sResult_JKXX);
+                    OperateDisk(sRequest_GPXX, sResult_JKXX);
                     XmlDocument xmlResult_XXMX = new XmlDocument();
                     xmlResult_XXMX.LoadXml(sResult_JKXX.ToString());
                     string sResult = JsonConvert.SerializeXmlNode(xmlResult_XXMX);
@@ -79,7 +79,7 @@ namespace EVLALIO.GalviVan
                     string zsyfs = JsonHelper.GetString(sResult, "zsyfs");
                     if (returncode == "00000000")
                     {
-                        string sRequest_GPXX = "<?xml version=\"1.0\" encoding=\"gbk\"?>" +
+                        string sRequest_JKXX = "<?xml version=\"1.0\" encoding=\"gbk\"?>" +
                                     "<business comment=\"监控数据查询\" id=\"JKSJCX\">" +
                                     "<body yylxdm=\"1\"><input>" +
                                     "<nsrsbh>" + userInfo.Nsrsbh + "</nsrsbh>" +
@@ -88,7 +88,7 @@ namespace EVLALIO.GalviVan
                                     "<keypwd>" + ApplicationConfig.Keypwd + "</keypwd>" +
                                     "<fplxdm>" + fplxdm + "</fplxdm></input></body></business>";
                         sResult_JKXX = new StringBuilder(MaxRequestLenght);
-                        OperateDisk(sRequest_GPXX, sResult_JKXX);
+                        OperateDisk(sRequest_JKXX, sResult_JKXX);
                         xmlResult_XXMX.LoadXml(sResult_JKXX.ToString());
                         sResult = JsonConvert.SerializeXmlNode(xmlResult_XXMX);
                         sResult = JsonHelper.GetString(sResult, "business");

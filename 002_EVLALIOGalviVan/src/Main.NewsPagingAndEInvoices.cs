@@ -707,11 +707,11 @@ namespace EVLALIO.GalviVan
                     row.Cells[0].Value = 0;
                 }
                 dgvmyinvoicelist.Rows[e.RowIndex].Cells[0].Value = 1;
-                string kplsh = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "pdf\\";
+                string pdfFolder = System.AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "pdf\\";
                 var cell3 = (DataGridViewTextBoxCell)dgvmyinvoicelist.Rows[e.RowIndex].Cells[6];
                 string fileName = cell3.Value.ToString();
                 //文件路径
-                txtSaveTextBox.Text = IsPlainFileName(fileName) ? kplsh + fileName + ".pdf" : "";
+                txtSaveTextBox.Text = IsPlainFileName(fileName) ? pdfFolder + fileName + ".pdf" : "";
 
                 txtSaveTextBox.Visible = false;
             }

@@ -399,21 +399,21 @@ namespace EVLALIO.GalviVan
             pic_read_news.Visible = true;
             while (dgv_notify_list.Controls.Count > 0) dgv_notify_list.Controls[0].Dispose();
             DataTable dt = myWebService.ReadArticleList("message_notify", 0, notify_pagesize, notify_pageindex, "", userInfo.Nsrmc, "isread asc,sort_id asc,add_time desc", out notify_totalcount);
-            int i = 0 - 23;
+            int i = -23;
             foreach (DataRow row in dt.Rows)
             {
                 i = i + 25;
-                Label lbl_id = new Label();
-                lbl_id.Cursor = Cursors.Hand;
+                Label lbl_title = new Label();
+                lbl_title.Cursor = Cursors.Hand;
                 if (Utils.StrToInt(row["isread"].ToString(), 0) == 0)
                 {
-                    lbl_id.Name = "dgv_notify_list_title" + row["id"].ToString();
-                    lbl_id.Text = row["title"].ToString();
-                    lbl_id.Location = new System.Drawing.Point(28, i + 10);
-                    lbl_id.Size = new System.Drawing.Size(942, 15);
-                    lbl_id.ForeColor = Color.Red;
-                    lbl_id.Click += new System.EventHandler(this.dgv_notify_list_title_Click);
-                    dgv_notify_list.Controls.Add(lbl_id);
+                    lbl_title.Name = "dgv_notify_list_title" + row["id"].ToString();
+                    lbl_title.Text = row["title"].ToString();
+                    lbl_title.Location = new System.Drawing.Point(28, i + 10);
+                    lbl_title.Size = new System.Drawing.Size(942, 15);
+                    lbl_title.ForeColor = Color.Red;
+                    lbl_title.Click += new System.EventHandler(this.dgv_notify_list_title_Click);
+                    dgv_notify_list.Controls.Add(lbl_title);
                     Label lbl_time = new Label();
                     lbl_time.Name = "dgv_notify_list_add_time" + row["id"].ToString();
                     lbl_time.Text = row["add_time"].ToString();
@@ -425,13 +425,13 @@ namespace EVLALIO.GalviVan
                 }
                 else
                 {
-                    lbl_id.Name = "dgv_notify_list_title" + row["id"].ToString();
-                    lbl_id.Text = row["title"].ToString();
-                    lbl_id.Location = new System.Drawing.Point(0, i + 10);
-                    lbl_id.Size = new System.Drawing.Size(971, 15);
-                    lbl_id.ForeColor = Color.Blue;
-                    lbl_id.Click += new System.EventHandler(this.dgv_notify_list_title_Click);
-                    dgv_notify_list.Controls.Add(lbl_id);
+                    lbl_title.Name = "dgv_notify_list_title" + row["id"].ToString();
+                    lbl_title.Text = row["title"].ToString();
+                    lbl_title.Location = new System.Drawing.Point(0, i + 10);
+                    lbl_title.Size = new System.Drawing.Size(971, 15);
+                    lbl_title.ForeColor = Color.Blue;
+                    lbl_title.Click += new System.EventHandler(this.dgv_notify_list_title_Click);
+                    dgv_notify_list.Controls.Add(lbl_title);
                     Label lbl_time = new Label();
                     lbl_time.Name = "dgv_notify_list_add_time" + row["id"].ToString();
                     lbl_time.Text = row["add_time"].ToString();
@@ -491,13 +491,13 @@ namespace EVLALIO.GalviVan
             int pagePoint_left = 35;
             int pagePoint_top = 10;
 
-            Label lbl_firstBtn = new Label();
-            lbl_firstBtn.Name = "notify_page_count";
-            lbl_firstBtn.Location = new System.Drawing.Point(pagePoint_left, pagePoint_top + 10);
-            lbl_firstBtn.MinimumSize = new System.Drawing.Size(200, 25);
-            lbl_firstBtn.MaximumSize = new System.Drawing.Size(200, 25);
-            lbl_firstBtn.Text = "共" + totalcount + "记录";
-            this.panel_notify_page.Controls.Add(lbl_firstBtn);
+            Label lbl_count = new Label();
+            lbl_count.Name = "notify_page_count";
+            lbl_count.Location = new System.Drawing.Point(pagePoint_left, pagePoint_top + 10);
+            lbl_count.MinimumSize = new System.Drawing.Size(200, 25);
+            lbl_count.MaximumSize = new System.Drawing.Size(200, 25);
+            lbl_count.Text = "共" + totalcount + "记录";
+            this.panel_notify_page.Controls.Add(lbl_count);
             pagePoint_left = pagePoint_left + 400 + 10;
 
             Button firstBtn = new Button();

@@ -60,8 +60,8 @@ namespace EVLALIO.GalviVan.FunctionDll
         /// </summary>
         public void ReadRegEPEvenuePath()
         {
-            RegistryKey LocalMachine = Registry.CurrentUser;
-            RegistryKey rKey = LocalMachine.OpenSubKey(@"SOFTWARE\ServYou\EPPortal_DS3.0");
+            RegistryKey currentUser = Registry.CurrentUser;
+            RegistryKey rKey = currentUser.OpenSubKey(@"SOFTWARE\ServYou\EPPortal_DS3.0");
             string value = string.Empty;
             try
             {
@@ -100,7 +100,7 @@ namespace EVLALIO.GalviVan.FunctionDll
             }
             finally
             {
-                LocalMachine.Close();
+                currentUser.Close();
             }
         }
 
@@ -228,17 +228,17 @@ namespace EVLALIO.GalviVan.FunctionDll
         public void OpenApplicatinOrDownload(string strPath)
         {
             RunningState = true;
-            RegistryKey LocalMachine;
+            RegistryKey rootKey;
             if (strPath.IndexOf("HKEY_CURRENT_USER") >= 0)
             {
-                LocalMachine = Registry.CurrentUser;
+                rootKey = Registry.CurrentUser;
             }
             else
             {
-                LocalMachine = Registry.LocalMachine;
+                rootKey = Registry.LocalMachine;
             }
             string[] strRegPath = strPath.Split('|');
-            RegistryKey rKey = LocalMachine.OpenSubKey(strRegPath[1]);
+            RegistryKey rKey = rootKey.OpenSubKey(strRegPath[1]);
             string value = string.Empty;
             try
             {
@@ -278,7 +278,7 @@ namespace EVLALIO.GalviVan.FunctionDll
             }
             finally
             {
-                LocalMachine.Close();
+                rootKey.Close();
             }
             RunningState = false;
         }

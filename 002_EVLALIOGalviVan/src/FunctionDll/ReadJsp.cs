@@ -42,21 +42,21 @@ namespace EVLALIO.GalviVan.FunctionDll
             List<string> strings = new List<string>();
             byte[] nsr = new byte[25];
             byte[] machineNo = new byte[5];
-            byte[] nsrdz = new byte[25];
+            byte[] areaCode = new byte[25];
             byte[] nsrmc = new byte[25];
             GetRealTaxCode(nsr, System.Text.Encoding.GetEncoding("GB18030").GetBytes(jsPath));
             GetKpNo(machineNo, System.Text.Encoding.GetEncoding("GB18030").GetBytes(jsPath));
-            GetAreaCode(nsrdz, System.Text.Encoding.GetEncoding("GB18030").GetBytes(jsPath));
+            GetAreaCode(areaCode, System.Text.Encoding.GetEncoding("GB18030").GetBytes(jsPath));
             string nsrNo = System.Text.Encoding.GetEncoding("GB18030").GetString(nsr);
             string machineNos = System.Text.Encoding.GetEncoding("GB18030").GetString(machineNo);
-            string nsrdzs = System.Text.Encoding.GetEncoding("GB18030").GetString(nsrdz);
+            string areaCodes = System.Text.Encoding.GetEncoding("GB18030").GetString(areaCode);
             string nsrmcs = System.Text.Encoding.GetEncoding("GB18030").GetString(nsrmc);
             nsrNo = nsrNo.Trim('\0');
             machineNos = machineNos.Trim('\0');
-            nsrdzs = nsrdzs.Trim('\0');
+            areaCodes = areaCodes.Trim('\0');
             strings.Add(nsrNo);
             strings.Add(machineNos);
-            strings.Add(nsrdzs);
+            strings.Add(areaCodes);
             return strings;
         }
 

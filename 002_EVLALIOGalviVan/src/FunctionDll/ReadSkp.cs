@@ -94,8 +94,8 @@ namespace EVLALIO.GalviVan.FunctionDll
                     }
                     else
                     {
-                        IntPtr ip64DLL = FindWindow(null, "文件下载");
-                        if (ip64DLL == IntPtr.Zero)
+                        IntPtr frmHwnd = FindWindow(null, "文件下载");
+                        if (frmHwnd == IntPtr.Zero)
                         {
                             DownloadForm form = new DownloadForm("http://downloads.example/download/kp/skkprj.EXE");
                             form.StartPosition = FormStartPosition.CenterParent;
@@ -103,7 +103,7 @@ namespace EVLALIO.GalviVan.FunctionDll
                         }
                         else
                         {
-                            SetForegroundWindow(ip64DLL);
+                            SetForegroundWindow(frmHwnd);
                         }
 
                     };
@@ -111,8 +111,8 @@ namespace EVLALIO.GalviVan.FunctionDll
                 }
                 catch
                 {
-                    IntPtr ipDLL = FindWindow(null, "文件下载");
-                    if (ipDLL == IntPtr.Zero)
+                    IntPtr frmHwnd = FindWindow(null, "文件下载");
+                    if (frmHwnd == IntPtr.Zero)
                     {
                         DownloadForm form = new DownloadForm("http://downloads.example/download/kp/skkprj.EXE");
                         form.StartPosition = FormStartPosition.CenterParent;
@@ -120,7 +120,7 @@ namespace EVLALIO.GalviVan.FunctionDll
                     }
                     else
                     {
-                        SetForegroundWindow(ipDLL);
+                        SetForegroundWindow(frmHwnd);
                     }
 
                 }
@@ -170,8 +170,8 @@ namespace EVLALIO.GalviVan.FunctionDll
                     }
                     else
                     {
-                        IntPtr ipDLL = FindWindow(null, "文件下载");
-                        if (ipDLL == IntPtr.Zero)
+                        IntPtr frmHwnd = FindWindow(null, "文件下载");
+                        if (frmHwnd == IntPtr.Zero)
                         {
                             DownloadForm form = new DownloadForm("http://downloads.example/download/kp/skkprj.EXE");
                             form.StartPosition = FormStartPosition.CenterParent;
@@ -179,7 +179,7 @@ namespace EVLALIO.GalviVan.FunctionDll
                         }
                         else
                         {
-                            SetForegroundWindow(ipDLL);
+                            SetForegroundWindow(frmHwnd);
                         }
 
                     }
@@ -187,8 +187,8 @@ namespace EVLALIO.GalviVan.FunctionDll
                 }
                 catch
                 {
-                    IntPtr ipDLL = FindWindow(null, "文件下载");
-                    if (ipDLL == IntPtr.Zero)
+                    IntPtr frmHwnd = FindWindow(null, "文件下载");
+                    if (frmHwnd == IntPtr.Zero)
                     {
                         DownloadForm form = new DownloadForm("http://downloads.example/download/kp/skkprj.EXE");
                         form.StartPosition = FormStartPosition.CenterParent;
@@ -196,7 +196,7 @@ namespace EVLALIO.GalviVan.FunctionDll
                     }
                     else
                     {
-                        SetForegroundWindow(ipDLL);
+                        SetForegroundWindow(frmHwnd);
                     }
 
                 }
@@ -457,13 +457,13 @@ namespace EVLALIO.GalviVan.FunctionDll
         internal bool execHuanYuan()
         {
             RegistryKey registry = Registry.LocalMachine;
-            string BankPath;
+            string regPath;
             if (Is64Bit())//64位操作系统
-                BankPath = @"SOFTWARE\WOW6432Node\skfpkprj\skfpkprj";
+                regPath = @"SOFTWARE\WOW6432Node\skfpkprj\skfpkprj";
             else//32位
-                BankPath = @"SOFTWARE\skfpkprj\skfpkprj";
+                regPath = @"SOFTWARE\skfpkprj\skfpkprj";
 
-            RegistryKey subKey = registry.OpenSubKey(BankPath);
+            RegistryKey subKey = registry.OpenSubKey(regPath);
             string InstallDir = string.Empty;
             string szName = string.Empty;
 

@@ -99,8 +99,8 @@ namespace EVLALIO.GalviVan.FunctionDll
                     return;
                 }
             }
-            IntPtr ip64DLL = FindWindow(null, "文件下载");
-            if (ip64DLL == IntPtr.Zero)
+            IntPtr frmHwnd = FindWindow(null, "文件下载");
+            if (frmHwnd == IntPtr.Zero)
             {
                 DownloadForm form = new DownloadForm("http://downloads.example/download/ukey_kp.exe");
                 form.StartPosition = FormStartPosition.CenterParent;
@@ -109,7 +109,7 @@ namespace EVLALIO.GalviVan.FunctionDll
             }
             else
             {
-                SetForegroundWindow(ip64DLL);
+                SetForegroundWindow(frmHwnd);
             }
         }
 
@@ -332,12 +332,12 @@ namespace EVLALIO.GalviVan.FunctionDll
         internal bool execHuanYuan()
         {
             RegistryKey registry = Registry.LocalMachine;
-            string BankPath;
+            string regPath;
             if (Is64Bit())
-                BankPath = path64;
+                regPath = path64;
             else
-                BankPath = path32;
-            RegistryKey subKey = registry.OpenSubKey(BankPath);
+                regPath = path32;
+            RegistryKey subKey = registry.OpenSubKey(regPath);
             string InstallDir = string.Empty;
             string szName = string.Empty;
             if (subKey == null)//没有找到开票软件注册表
