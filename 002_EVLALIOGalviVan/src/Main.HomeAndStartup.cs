@@ -246,16 +246,16 @@ namespace EVLALIO.GalviVan
             {
                 MsgBox msgBox = new MsgBox();
                 msgBox.msgStr = "链接服务器失败，您将无法进行其他操作，请点击“一键求助”联系云帆客服！\r\n系统将自动为您启动开票软件，请稍候...\r\n客服电话：028-00000000";
-                ((Form)msgBox).Show((IWin32Window)this);
-                ((Control)this.btn_home).Enabled = false;
-                ((Control)this.btn_product).Enabled = false;
-                ((Control)this.pictureBox11).Enabled = false;
-                ((Control)this.pictureBox10).Enabled = false;
-                ((Control)this.btn_onlinePayment_old).Enabled = false;
-                ((Control)this.pictureBox14).Enabled = false;
-                ((Control)this.ImgNoticeMore).Enabled = false;
-                ((Control)this.pictureBox6).Visible = false;
-                ((Control)this.label41).Visible = false;
+                msgBox.Show(this);
+                this.btn_home.Enabled = false;
+                this.btn_product.Enabled = false;
+                this.pictureBox11.Enabled = false;
+                this.pictureBox10.Enabled = false;
+                this.btn_onlinePayment_old.Enabled = false;
+                this.pictureBox14.Enabled = false;
+                this.ImgNoticeMore.Enabled = false;
+                this.pictureBox6.Visible = false;
+                this.label41.Visible = false;
                 // The offline path always uses the DiskType 1 reader, whatever device is inserted.
                 new ReadSkp().ReadRegKPPath();
                 return;
@@ -314,11 +314,11 @@ namespace EVLALIO.GalviVan
                     this.lbl_notice.Text = paddedTitle;
                     // Disposes the existing timer before replacing it, so only one ticker rotates
                     // the label.
-                    this.HelpTime.Dispose();
-                    this.HelpTime = new System.Windows.Forms.Timer();
-                    this.HelpTime.Enabled = true;
-                    this.HelpTime.Interval = 150;
-                    this.HelpTime.Tick += new EventHandler(this.HelpTime_Tick);
+                    this.timer_notice.Dispose();
+                    this.timer_notice = new System.Windows.Forms.Timer();
+                    this.timer_notice.Enabled = true;
+                    this.timer_notice.Interval = 150;
+                    this.timer_notice.Tick += new EventHandler(this.timer_notice_Tick);
                 }
             }
             catch (Exception ex)
@@ -328,12 +328,12 @@ namespace EVLALIO.GalviVan
             }
         }
 
-        private void HelpTime_Tick(object sender, EventArgs e)
+        private void timer_notice_Tick(object sender, EventArgs e)
         {
             if (this.lbl_notice.Text.Length == 0)
             {
-                this.HelpTime.Enabled = false;
-                this.HelpTime.Dispose();
+                this.timer_notice.Enabled = false;
+                this.timer_notice.Dispose();
             }
             else
                 this.lbl_notice.Text = this.lbl_notice.Text.Substring(1) + this.lbl_notice.Text.Substring(0, 1);
@@ -491,7 +491,7 @@ namespace EVLALIO.GalviVan
         private void Img_tuijian1_Click(object sender, EventArgs e)
         {
             this.MainTabControl.SelectedTab = this.qiyejinrong;
-            ((Control)this.lbl_pply_enterprise_finance_id).Text = "";
+            this.lbl_pply_enterprise_finance_id.Text = "";
             // The tile's Tag must hold a numeric article id, or int.Parse throws.
             this.gotoContentDetails("enterprise_finance", "15", "合作商户", int.Parse(((Control)sender).Tag.ToString()), "");
         }
@@ -583,7 +583,7 @@ namespace EVLALIO.GalviVan
                         str1 = "0000008";
                     string str2 = JsonHelper.GetString(Utils.HttpPost("http://www.portal.example/api/payment/pinganyun/index.aspx", "CompanyName=" + ((Control)this.txt_man_pay_CompanyName).Text.Trim() + "&payamount=" + Utils.StrToDecimal(((Control)this.txt_man_pay_amount).Text, Decimal.Zero).ToString() + "&paytype=" + str1 + "&amounttype=1&CompanyTax=" + ((Control)this.txt_man_pay_tax).Text.Trim() + "&CompanyTel=" + ((Control)this.txt_man_pay_tel).Text.Trim() + "&Company_address=" + ((Control)this.txt_man_pay_address).Text.Trim() + "&remark=" + ((Control)this.txt_man_pay_remark).Text.Trim() + "&manager_id=" + this.manager_id.ToString() + "&manager_shop_id=" + this.manager_shop_id.ToString()), "msg_body");
                     string qrCodeInfo = JsonHelper.GetString(str2, "qr_code_info");
-                    // The order id is kept in a static field so timer3 can poll it for payment.
+                    // The order id is kept in a field so timer3 can poll it for payment.
                     this.Pay_order_no = JsonHelper.GetString(str2, "order_id");
                     string qrCode = JsonHelper.GetString(qrCodeInfo, "qr_code");
                     QRCodeEncoder qrCodeEncoder = new QRCodeEncoder();
@@ -717,63 +717,63 @@ namespace EVLALIO.GalviVan
         private void DeleteKpLnk()
         {
             string desktopPath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
-            FileInfo fileInfo1 = new FileInfo(desktopPath + "\\增值税发票税控开票软件(税控盘版).lnk");
-            FileInfo fileInfo2 = new FileInfo(desktopPath + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
-            FileInfo fileInfo3 = new FileInfo(desktopPath + "\\增值税发票开票软件（税务UKey版）.lnk");
-            FileInfo fileInfo4 = new FileInfo(desktopPath + "\\开票软件.lnk");
-            FileInfo fileInfo5 = new FileInfo(desktopPath + "\\财税伙伴.lnk");
-            FileInfo fileInfo6 = new FileInfo(desktopPath + "\\百望云.lnk");
-            FileInfo fileInfo7 = new FileInfo(desktopPath + "\\百望发票.lnk");
-            fileInfo1.Delete();
-            fileInfo2.Delete();
-            fileInfo3.Delete();
-            fileInfo4.Delete();
-            fileInfo5.Delete();
-            fileInfo6.Delete();
-            fileInfo7.Delete();
+            FileInfo skpLnk = new FileInfo(desktopPath + "\\增值税发票税控开票软件(税控盘版).lnk");
+            FileInfo skpV2Lnk = new FileInfo(desktopPath + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
+            FileInfo ukeyLnk = new FileInfo(desktopPath + "\\增值税发票开票软件（税务UKey版）.lnk");
+            FileInfo kpLnk = new FileInfo(desktopPath + "\\开票软件.lnk");
+            FileInfo caiShuiHuoBanLnk = new FileInfo(desktopPath + "\\财税伙伴.lnk");
+            FileInfo baiWangYunLnk = new FileInfo(desktopPath + "\\百望云.lnk");
+            FileInfo baiWangFaPiaoLnk = new FileInfo(desktopPath + "\\百望发票.lnk");
+            skpLnk.Delete();
+            skpV2Lnk.Delete();
+            ukeyLnk.Delete();
+            kpLnk.Delete();
+            caiShuiHuoBanLnk.Delete();
+            baiWangYunLnk.Delete();
+            baiWangFaPiaoLnk.Delete();
             // The all-users desktop and Start menu need write access; without it they are left as
             // they are, and the start goes on.
             try
             {
                 string commonDesktopPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonDesktopDirectory);
-                FileInfo fileInfo8 = new FileInfo(commonDesktopPath + "\\增值税发票税控开票软件(税控盘版).lnk");
-                FileInfo fileInfo9 = new FileInfo(commonDesktopPath + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
-                FileInfo fileInfo10 = new FileInfo(commonDesktopPath + "\\增值税发票开票软件（税务UKey版）.lnk");
-                FileInfo fileInfo11 = new FileInfo(commonDesktopPath + "\\开票软件.lnk");
-                FileInfo fileInfo12 = new FileInfo(commonDesktopPath + "\\百望云.lnk");
-                FileInfo fileInfo13 = new FileInfo(commonDesktopPath + "\\百望发票.lnk");
-                fileInfo8.Delete();
-                fileInfo9.Delete();
-                fileInfo10.Delete();
-                fileInfo11.Delete();
-                fileInfo12.Delete();
-                fileInfo13.Delete();
+                FileInfo commonSkpLnk = new FileInfo(commonDesktopPath + "\\增值税发票税控开票软件(税控盘版).lnk");
+                FileInfo commonSkpV2Lnk = new FileInfo(commonDesktopPath + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
+                FileInfo commonUkeyLnk = new FileInfo(commonDesktopPath + "\\增值税发票开票软件（税务UKey版）.lnk");
+                FileInfo commonKpLnk = new FileInfo(commonDesktopPath + "\\开票软件.lnk");
+                FileInfo commonBaiWangYunLnk = new FileInfo(commonDesktopPath + "\\百望云.lnk");
+                FileInfo commonBaiWangFaPiaoLnk = new FileInfo(commonDesktopPath + "\\百望发票.lnk");
+                commonSkpLnk.Delete();
+                commonSkpV2Lnk.Delete();
+                commonUkeyLnk.Delete();
+                commonKpLnk.Delete();
+                commonBaiWangYunLnk.Delete();
+                commonBaiWangFaPiaoLnk.Delete();
                 string commonProgramsPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonPrograms);
-                FileInfo fileInfo14 = new FileInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版).lnk");
-                FileInfo fileInfo15 = new FileInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
-                FileInfo fileInfo16 = new FileInfo(commonProgramsPath + "\\增值税发票开票软件（税务UKey版）.lnk");
-                FileInfo fileInfo17 = new FileInfo(commonProgramsPath + "\\开票软件.lnk");
-                fileInfo14.Delete();
-                fileInfo15.Delete();
-                fileInfo16.Delete();
-                fileInfo17.Delete();
-                DirectoryInfo directoryInfo1 = new DirectoryInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)");
-                DirectoryInfo directoryInfo2 = new DirectoryInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)V2.0");
-                DirectoryInfo directoryInfo3 = new DirectoryInfo(commonProgramsPath + "\\航天金穗");
-                DirectoryInfo directoryInfo4 = new DirectoryInfo(commonProgramsPath + "\\开票软件");
-                DirectoryInfo directoryInfo5 = new DirectoryInfo(commonProgramsPath + "\\百望云");
-                DirectoryInfo directoryInfo6 = new DirectoryInfo(commonProgramsPath + "\\百望发票");
-                if (directoryInfo1.Exists)
+                FileInfo programsSkpLnk = new FileInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版).lnk");
+                FileInfo programsSkpV2Lnk = new FileInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)V2.0.lnk");
+                FileInfo programsUkeyLnk = new FileInfo(commonProgramsPath + "\\增值税发票开票软件（税务UKey版）.lnk");
+                FileInfo programsKpLnk = new FileInfo(commonProgramsPath + "\\开票软件.lnk");
+                programsSkpLnk.Delete();
+                programsSkpV2Lnk.Delete();
+                programsUkeyLnk.Delete();
+                programsKpLnk.Delete();
+                DirectoryInfo skpDir = new DirectoryInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)");
+                DirectoryInfo skpV2Dir = new DirectoryInfo(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)V2.0");
+                DirectoryInfo jinSuiDir = new DirectoryInfo(commonProgramsPath + "\\航天金穗");
+                DirectoryInfo kpDir = new DirectoryInfo(commonProgramsPath + "\\开票软件");
+                DirectoryInfo baiWangYunDir = new DirectoryInfo(commonProgramsPath + "\\百望云");
+                DirectoryInfo baiWangFaPiaoDir = new DirectoryInfo(commonProgramsPath + "\\百望发票");
+                if (skpDir.Exists)
                     Directory.Delete(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)", true);
-                if (directoryInfo2.Exists)
+                if (skpV2Dir.Exists)
                     Directory.Delete(commonProgramsPath + "\\增值税发票税控开票软件(税控盘版)V2.0", true);
-                if (directoryInfo3.Exists)
+                if (jinSuiDir.Exists)
                     Directory.Delete(commonProgramsPath + "\\航天金穗", true);
-                if (directoryInfo4.Exists)
+                if (kpDir.Exists)
                     Directory.Delete(commonProgramsPath + "\\开票软件", true);
-                if (directoryInfo5.Exists)
+                if (baiWangYunDir.Exists)
                     Directory.Delete(commonProgramsPath + "\\百望云", true);
-                if (directoryInfo6.Exists)
+                if (baiWangFaPiaoDir.Exists)
                     Directory.Delete(commonProgramsPath + "\\百望发票", true);
             }
             catch (UnauthorizedAccessException)

@@ -162,9 +162,9 @@ namespace EVLALIO.GalviVan
 
         private void pnl_productList_Paint(object sender, PaintEventArgs e)
         {
-            System.Drawing.Color dashedBorderColor = System.Drawing.Color.FromArgb(0xee, 0xee, 0xee);
+            System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(0xee, 0xee, 0xee);
             Rectangle rect = new Rectangle(0, 0, 0x376, 150);
-            ControlPaint.DrawBorder(e.Graphics, rect, dashedBorderColor, 1, ButtonBorderStyle.Solid, dashedBorderColor, 1, ButtonBorderStyle.Solid, dashedBorderColor, 1, ButtonBorderStyle.Solid, dashedBorderColor, 1, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, rect, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid);
         }
 
         private void btn_payment_setup1_Click(object sender, EventArgs e)
@@ -610,16 +610,16 @@ namespace EVLALIO.GalviVan
 
         private void pnl_olduser_serviceItems_Paint(object sender, PaintEventArgs e)
         {
-            System.Drawing.Color dashedBorderColor = System.Drawing.Color.FromArgb(0xee, 0xee, 0xee);
+            System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(0xee, 0xee, 0xee);
             Rectangle rect = new Rectangle(0, 0, 0x37c, 120);
-            ControlPaint.DrawBorder(e.Graphics, rect, dashedBorderColor, 1, ButtonBorderStyle.Solid, dashedBorderColor, 1, ButtonBorderStyle.Solid, dashedBorderColor, 1, ButtonBorderStyle.Solid, dashedBorderColor, 1, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, rect, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid);
         }
 
         private void pnl_olduser_productList_Paint(object sender, PaintEventArgs e)
         {
-            System.Drawing.Color dashedBorderColor = System.Drawing.Color.FromArgb(0xee, 0xee, 0xee);
+            System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(0xee, 0xee, 0xee);
             Rectangle rect = new Rectangle(0, 0, 0x37c, 0x73);
-            ControlPaint.DrawBorder(e.Graphics, rect, dashedBorderColor, 1, ButtonBorderStyle.Solid, dashedBorderColor, 1, ButtonBorderStyle.Solid, dashedBorderColor, 1, ButtonBorderStyle.Solid, dashedBorderColor, 1, ButtonBorderStyle.Solid);
+            ControlPaint.DrawBorder(e.Graphics, rect, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid);
         }
 
         private void lbl_ServiceUrl_Click(object sender, EventArgs e)
@@ -731,9 +731,8 @@ namespace EVLALIO.GalviVan
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            // LButton | Back | Control has the same value as Ctrl+Tab. Returning true swallows it,
-            // so the key cannot cycle the tab controls.
-            return (keyData == (Keys.LButton | Keys.Back | Keys.Control)) || base.ProcessCmdKey(ref msg, keyData);
+            // Returning true swallows Ctrl+Tab, so the key cannot cycle the tab controls.
+            return (keyData == (Keys.Control | Keys.Tab)) || base.ProcessCmdKey(ref msg, keyData);
         }
     }
 }

@@ -222,7 +222,7 @@ namespace EVLALIO.GalviVan
         /// Windows Forms timers raise Tick on the UI thread, so their handlers may update controls
         /// directly.
         /// </summary>
-        System.Windows.Forms.Timer HelpTime = new System.Windows.Forms.Timer();
+        System.Windows.Forms.Timer timer_notice = new System.Windows.Forms.Timer();
 
         List<Image> imageList = new List<Image>();
 
@@ -255,7 +255,7 @@ namespace EVLALIO.GalviVan
         private string keypwd = "KEY_PASSWORD_PLACEHOLDER";
 
 
-        //申报销账数据加载方式
+        //设备口令剩余验证次数
         private string syNumber = "";
 
         //批量税款缴款票种数据
