@@ -366,7 +366,7 @@ namespace EVLALIO.GalviVan
                 // Lays the tiles out in two columns 135 px apart and rows 82 px apart, leaving a
                 // 10 px gap after each 125x72 tile. Index 3 lands at (135, 82), and index 4 at (0,
                 // 164).
-                pictureBox.Location = new Point(index % 2 * 135, Convert.ToInt32(Math.Floor((Decimal)index / new Decimal(2)) * new Decimal(82)));
+                pictureBox.Location = new Point(index % 2 * 135, Convert.ToInt32(Math.Floor(index / 2M) * 82));
                 pictureBox.Cursor = Cursors.Hand;
                 pictureBox.Tag = rows[index]["link_url"].ToString();
                 // Tag holds the raw link_url. Img_Click decides from it whether to open a web page

@@ -95,7 +95,7 @@ namespace EVLALIO.GalviVan
                             // Paints the green message, then waits 2000 ms on the UI thread so it
                             // stays up before the home tab is shown.
                             this.lbl_info.Refresh();
-                            Thread.Sleep(0x7d0);
+                            Thread.Sleep(2000);
                             this.MainTabControl.SelectedTab = this.home;
                         }
                     }
@@ -162,8 +162,8 @@ namespace EVLALIO.GalviVan
 
         private void pnl_productList_Paint(object sender, PaintEventArgs e)
         {
-            System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(0xee, 0xee, 0xee);
-            Rectangle rect = new Rectangle(0, 0, 0x376, 150);
+            System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(238, 238, 238);
+            Rectangle rect = new Rectangle(0, 0, 886, 150);
             ControlPaint.DrawBorder(e.Graphics, rect, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid);
         }
 
@@ -282,7 +282,7 @@ namespace EVLALIO.GalviVan
                         Name = "checkBox_" + rows[i]["crm_id"].ToString(),
                         Text = rows[i]["title"].ToString(),
                         AutoSize = true,
-                        Location = new System.Drawing.Point(15 + (((i + 1) % 8) * 110), decimal.ToInt32(0x1e * (1M + Math.Floor((decimal) ((i + 1) / 8)))))
+                        Location = new System.Drawing.Point(15 + (((i + 1) % 8) * 110), decimal.ToInt32(30 * (1M + Math.Floor((decimal) ((i + 1) / 8)))))
                     };
                     box2.Tag = true;
                     box2.CheckedChanged += new EventHandler(this.OldUser_CheckBox_Click);
@@ -391,12 +391,12 @@ namespace EVLALIO.GalviVan
             int rowOffset = 0;
             int columnOffset = 0;
             // floor(i/3)*30 is the row offset. i%3 picks the column.
-            rowOffset += decimal.ToInt32(0x1e * Math.Floor(((decimal) i) / 3M));
-            columnOffset = 0x10c * (i % 3);
+            rowOffset += decimal.ToInt32(30 * Math.Floor(((decimal) i) / 3M));
+            columnOffset = 268 * (i % 3);
             CheckBox box = new CheckBox {
                 Name = "checkBox_" + id,
                 Text = ContractType,
-                Size = new System.Drawing.Size(0x4e, 0x11),
+                Size = new System.Drawing.Size(78, 17),
                 Checked = true,
                 Enabled = false,
                 Location = new System.Drawing.Point(15 + columnOffset, 30 + rowOffset)
@@ -404,13 +404,13 @@ namespace EVLALIO.GalviVan
             box.CheckedChanged += new EventHandler(this.OldUser_CheckBox_CheckedChanged);
             this.pnl_olduser_productList.Controls.Add(box);
             Panel panel = new Panel {
-                Size = new System.Drawing.Size(0xb9, 0x1c),
-                Location = new System.Drawing.Point(92 + columnOffset, 0x18 + rowOffset)
+                Size = new System.Drawing.Size(185, 28),
+                Location = new System.Drawing.Point(92 + columnOffset, 24 + rowOffset)
             };
             this.pnl_olduser_productList.Controls.Add(panel);
             TextBox box2 = new TextBox {
                 Name = "txtAmount_" + id,
-                Size = new System.Drawing.Size(0x3a, 0x16),
+                Size = new System.Drawing.Size(58, 22),
                 Text = amount.ToString("#0.00"),
                 Location = new System.Drawing.Point(1, 3),
                 Enabled = false
@@ -420,14 +420,14 @@ namespace EVLALIO.GalviVan
                 Name = "lbl_yuan_" + id,
                 AutoSize = true,
                 Text = "元",
-                Location = new System.Drawing.Point(0x3a, 8)
+                Location = new System.Drawing.Point(58, 8)
             };
             panel.Controls.Add(label);
             Label label2 = new Label {
                 Name = "lbl_exp_" + id,
                 AutoSize = true,
                 Text = "Exp:" + endDateTime.ToString("yyyy/MM/dd"),
-                Location = new System.Drawing.Point(0x4d, 8)
+                Location = new System.Drawing.Point(77, 8)
             };
             panel.Controls.Add(label2);
         }
@@ -610,15 +610,15 @@ namespace EVLALIO.GalviVan
 
         private void pnl_olduser_serviceItems_Paint(object sender, PaintEventArgs e)
         {
-            System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(0xee, 0xee, 0xee);
-            Rectangle rect = new Rectangle(0, 0, 0x37c, 120);
+            System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(238, 238, 238);
+            Rectangle rect = new Rectangle(0, 0, 892, 120);
             ControlPaint.DrawBorder(e.Graphics, rect, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid);
         }
 
         private void pnl_olduser_productList_Paint(object sender, PaintEventArgs e)
         {
-            System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(0xee, 0xee, 0xee);
-            Rectangle rect = new Rectangle(0, 0, 0x37c, 0x73);
+            System.Drawing.Color borderColor = System.Drawing.Color.FromArgb(238, 238, 238);
+            Rectangle rect = new Rectangle(0, 0, 892, 115);
             ControlPaint.DrawBorder(e.Graphics, rect, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid, borderColor, 1, ButtonBorderStyle.Solid);
         }
 
@@ -717,9 +717,9 @@ namespace EVLALIO.GalviVan
             this.news_pageindex = 1;
             this.pictureBox5.Visible = false;
             this.pic_new_goback_home.Visible = false;
-            // Resets paging to page 1 and loads the notice list from channel 0x38, newest first
+            // Resets paging to page 1 and loads the notice list from channel 56, newest first
             // within sort order. The total count is returned through the out field for pageinfo.
-            this.dgvnewlist.DataSource = this.myWebService.get_article_list("News", 0x38, this.news_pagesize, this.news_pageindex, "", "sort_id asc,add_time desc", out this.news_totalcount);
+            this.dgvnewlist.DataSource = this.myWebService.get_article_list("News", 56, this.news_pagesize, this.news_pageindex, "", "sort_id asc,add_time desc", out this.news_totalcount);
             this.pageinfo(this.news_totalcount, this.news_pagesize, this.news_pageindex);
         }
 

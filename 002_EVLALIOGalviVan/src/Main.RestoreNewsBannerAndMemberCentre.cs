@@ -825,7 +825,7 @@ namespace EVLALIO.GalviVan
                 Label lbl_Content = new Label();
                 lbl_Content.AutoSize = true;
                 lbl_Content.Font = new Font("宋体", 12F, FontStyle.Bold, GraphicsUnit.Pixel);
-                lbl_Content.ForeColor = Color.FromArgb(0x4d, 0x4d, 0x4d);
+                lbl_Content.ForeColor = Color.FromArgb(77, 77, 77);
                 lbl_Content.Location = new Point(3, 3 + 25 * i);
                 lbl_Content.Text = string.Format("服务项目：{0}", rows[i]["ContractName"].ToString()).ToString();
                 this.pnl_service_list.Controls.Add(lbl_Content);
@@ -833,7 +833,7 @@ namespace EVLALIO.GalviVan
                 Label lbl_Fee = new Label();
                 lbl_Fee.AutoSize = true;
                 lbl_Fee.Font = new Font("宋体", 12F, FontStyle.Bold, GraphicsUnit.Pixel);
-                lbl_Fee.ForeColor = Color.FromArgb(0x4d, 0x4d, 0x4d);
+                lbl_Fee.ForeColor = Color.FromArgb(77, 77, 77);
                 lbl_Fee.Location = new Point(170, 3 + 25 * i);
                 lbl_Fee.Text = string.Format("服务费：{0}元", ((decimal)rows[i]["UserTable254_2276"]).ToString("#0.00")).ToString();
                 this.pnl_service_list.Controls.Add(lbl_Fee);
