@@ -393,7 +393,7 @@ namespace EVLALIO.GalviVan
             // floor(i/3)*30 is the row offset. i%3 picks the column.
             rowOffset += decimal.ToInt32(30 * Math.Floor(((decimal) i) / 3M));
             columnOffset = 268 * (i % 3);
-            CheckBox box = new CheckBox {
+            CheckBox checkBox = new CheckBox {
                 Name = "checkBox_" + id,
                 Text = ContractType,
                 Size = new System.Drawing.Size(78, 17),
@@ -401,35 +401,35 @@ namespace EVLALIO.GalviVan
                 Enabled = false,
                 Location = new System.Drawing.Point(15 + columnOffset, 30 + rowOffset)
             };
-            box.CheckedChanged += new EventHandler(this.OldUser_CheckBox_CheckedChanged);
-            this.pnl_olduser_productList.Controls.Add(box);
-            Panel panel = new Panel {
+            checkBox.CheckedChanged += new EventHandler(this.OldUser_CheckBox_CheckedChanged);
+            this.pnl_olduser_productList.Controls.Add(checkBox);
+            Panel pnl_Amount = new Panel {
                 Size = new System.Drawing.Size(185, 28),
                 Location = new System.Drawing.Point(92 + columnOffset, 24 + rowOffset)
             };
-            this.pnl_olduser_productList.Controls.Add(panel);
-            TextBox box2 = new TextBox {
+            this.pnl_olduser_productList.Controls.Add(pnl_Amount);
+            TextBox txtAmount = new TextBox {
                 Name = "txtAmount_" + id,
                 Size = new System.Drawing.Size(58, 22),
                 Text = amount.ToString("#0.00"),
                 Location = new System.Drawing.Point(1, 3),
                 Enabled = false
             };
-            panel.Controls.Add(box2);
-            Label label = new Label {
+            pnl_Amount.Controls.Add(txtAmount);
+            Label lbl_yuan = new Label {
                 Name = "lbl_yuan_" + id,
                 AutoSize = true,
                 Text = "元",
                 Location = new System.Drawing.Point(58, 8)
             };
-            panel.Controls.Add(label);
-            Label label2 = new Label {
+            pnl_Amount.Controls.Add(lbl_yuan);
+            Label lbl_Exp = new Label {
                 Name = "lbl_exp_" + id,
                 AutoSize = true,
                 Text = "Exp:" + endDateTime.ToString("yyyy/MM/dd"),
                 Location = new System.Drawing.Point(77, 8)
             };
-            panel.Controls.Add(label2);
+            pnl_Amount.Controls.Add(lbl_Exp);
         }
 
         private void OldUser_CheckBox_CheckedChanged(object sender, EventArgs e)
